@@ -1,0 +1,12 @@
+namespace School_Entity
+{
+    /// <summary>
+    /// Carries no state; the empty constructor leaves nothing to initialise.
+    /// </summary>
+    public class Entity2011
+    {
+        public Entity2011()
+        {
+        }
+    }
+}

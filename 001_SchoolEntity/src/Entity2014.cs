@@ -1,0 +1,9 @@
+namespace School_Entity
+{
+    /// <summary>
+    /// This class is internal and has no members.
+    /// </summary>
+    class Entity2014
+    {
+    }
+}
