@@ -18,6 +18,17 @@ namespace School_BLL
         public string sDefaultSplit;
         public string sKpiInputName;
         public string sKpiInputSplit;
+
+        //初始化公用文本
+        public void SkyInitialize()
+        {
+            sN = "\r\n";
+            sT = "\t";
+            sshowURL = "";
+            sDefaultSplit = ",";
+            sKpiInputName = "KpiInput";
+            sKpiInputSplit = "_";
+        }
         #region SkyTool_GetNowDate
         //获得今天的时间字符串（日期格式）
         public string SkyTool_GetNowString()
@@ -257,7 +268,7 @@ namespace School_BLL
          
         public object SkyReflectionUpdate(DataRow dr ,object sStruct)    
         {         
-            FieldInfo[] memberInfos =sStruct.GetType().GetFields(); 
+            FieldInfo[] memberInfos =sStruct.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance); 
             string sName = null; 
             string sValue= null; 
             string sLocalName = null; 
@@ -265,7 +276,8 @@ namespace School_BLL
             foreach (FieldInfo fInfo in memberInfos)
             { 
                 sName = fInfo.Name.ToString(); 
-                sLocalName = sName.Substring(1, sName.Length - 1); 
+                //公有字段与列同名，私有字段 _iID 对应列 iID
+                sLocalName = sName.StartsWith("_") ? sName.Substring(1, sName.Length - 1) : sName; 
 
                 try
                 { 

@@ -16,19 +16,19 @@ namespace School_BLL.clsPublic
         /// </summary>
         /// <param name="sID"></param>
         /// <returns></returns>
-        public S_SkyDictionary BasicGetDictionaryByID(string sID)
+        public SkyDictionary BasicGetDictionaryByID(string sID)
         {
             // Only quotes in the ID are doubled; sTableName goes in raw, so it must hold a plain
             // table name such as the default S_dic.
             sSQL = "SELECT * FROM " + sTableName + "  WHERE iID='" + SkySqlText(sID) + "'";
             DataTable dt1 = SkyDataCreateDT(sSQL);
-            S_SkyDictionary tR = new S_SkyDictionary();
-            // When no row matches, a blank S_SkyDictionary is returned, never null, so callers
+            SkyDictionary tR = new SkyDictionary();
+            // When no row matches, a blank SkyDictionary is returned, never null, so callers
             // must check its fields rather than test for null.
             if (dt1.Rows.Count <= 0) { }
             else
             {
-                tR = (S_SkyDictionary)SkyReflectionUpdate(dt1.Rows[0], tR);
+                tR = (SkyDictionary)SkyReflectionUpdate(dt1.Rows[0], tR);
             }
             return tR;
         }
@@ -45,11 +45,11 @@ namespace School_BLL.clsPublic
         {
             sSQL = "SELECT * FROM " + sTableName + "  WHERE sDType='" + SkySqlText(sDType) + "' AND sShowID='" + SkySqlText(sShowID) + "'";
             DataTable dt1 = SkyDataCreateDT(sSQL);
-            S_SkyDictionary tR = new S_SkyDictionary();
+            SkyDictionary tR = new SkyDictionary();
             if (dt1.Rows.Count <= 0) { }
             else
             {
-                tR = (S_SkyDictionary)SkyReflectionUpdate(dt1.Rows[0], tR);
+                tR = (SkyDictionary)SkyReflectionUpdate(dt1.Rows[0], tR);
             }
             // A missing record or a null sDValue becomes an empty string, and outer commas are
             // trimmed, so ",a,b," yields {"a","b"}.
@@ -65,7 +65,7 @@ namespace School_BLL.clsPublic
         /// <param name="sGet"></param>
         /// <param name="sUserID"></param>
         /// <returns></returns>
-        public string BasicUpdateDictionaryByID(S_SkyDictionary sGet, string sUserID)
+        public string BasicUpdateDictionaryByID(SkyDictionary sGet, string sUserID)
         {
             string tR = string.Empty;
             bool bResult = false;
@@ -92,7 +92,7 @@ namespace School_BLL.clsPublic
             else
             {
                 sql = "UPDATE [" + tabName + "]  SET  dbo.F_UpdateModeByObj('iID','" + tabName + "')   WHERE iID='" + SkySqlText(sGet.iID) + "'";
-                bResult = SkyDataUpDate(sql, sGet);
+                bResult = SkyDataUpDate(sql, sGet, false);
                 if (bResult)
                 {
                     //更新成功!

@@ -25,20 +25,20 @@ namespace School_BLL.clsPublic
             return long.TryParse(sValue, out lValue) ? lValue.ToString() : "NULL";
         }
 
-        public S_SkyOprLog BasicGetOprLogByID(string sID)
+        public SkyOprLog BasicGetOprLogByID(string sID)
         {
             this.sSQL = "select * from " + this.sTableName + " Where iID=" + SafeSqlNumber(sID);
             DataTable dt_get = base.SkyDataCreateDT(this.sSQL);
-            S_SkyOprLog objGet = new S_SkyOprLog();
+            SkyOprLog objGet = new SkyOprLog();
             if (dt_get.Rows.Count > 0)
             {
-                objGet = (S_SkyOprLog)SkyReflectionUpdate(dt_get.Rows[0], objGet);
+                objGet = (SkyOprLog)SkyReflectionUpdate(dt_get.Rows[0], objGet);
             }
 
             return objGet;
         }
 
-        public string BasicUpdateOprLogByID(S_SkyOprLog sGet)
+        public string BasicUpdateOprLogByID(SkyOprLog sGet)
         {
             string sResult = string.Empty;
             bool bReuslt = false;
@@ -80,7 +80,7 @@ namespace School_BLL.clsPublic
 
         public void SkyWriteLog(SkyWriteLog_FuncID FunC, SkyWriteLog_OprType OprType, string sTitle, string sInfo, string sKeyID, string sSQL, string sUserID)
         {
-            S_SkyOprLog objLog = new S_SkyOprLog();
+            SkyOprLog objLog = new SkyOprLog();
             objLog.sLFID = FunC.ToString();
             objLog.sLType = OprType.ToString(); 
             objLog.sLName = sTitle;

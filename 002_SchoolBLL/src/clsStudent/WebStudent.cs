@@ -10,7 +10,7 @@ namespace School_BLL.clsStudent
 {
     public class WebStudent : SkyTools
     {
-        public string sTableName = "";
+        public string sTableName = "S_SkyStudent";
         public string sSQL = string.Empty;
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace School_BLL.clsStudent
         {
             // SqlInt keeps only the digits and sign of an id, so " 0042 " becomes "42". A value
             // that is not a whole number throws here, before any query runs.
-            sSQL = "Select * From " + sTableName + "  WHERE iD=" + SqlInt(sID);
+            sSQL = "Select * From " + sTableName + "  WHERE iID=" + SqlInt(sID);
             DataTable dt = this.SkyDataCreateDT(sSQL);
             S_SkyStudent p = new S_SkyStudent();
             if (dt.Rows.Count > 0)
@@ -83,7 +83,7 @@ namespace School_BLL.clsStudent
 
         public DataTable BasicGetStudentByIDList(string sIDList)
         {
-            sSQL = "Select * From " + sTableName + "  WHERE iD in (" + SqlIntList(sIDList) + ")";
+            sSQL = "Select * From " + sTableName + "  WHERE iID in (" + SqlIntList(sIDList) + ")";
             DataTable dt = this.SkyDataCreateDT(sSQL);
             return dt;
         }
