@@ -11,10 +11,12 @@ namespace School.Tests
     /// <summary>Test helpers: parameterised reads of the test database, and a request context.</summary>
     internal static class Db
     {
+        // Read before any request context turns the configuration over to ASP.NET's.
+        private static readonly ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings["School"];
+        private static readonly DbProviderFactory f = DbProviderFactories.GetFactory(cs.ProviderName);
+
         public static DataTable Rows(string sql, params object[] values)
         {
-            ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings["School"];
-            DbProviderFactory f = DbProviderFactories.GetFactory(cs.ProviderName);
             using (DbConnection conn = f.CreateConnection())
             {
                 conn.ConnectionString = cs.ConnectionString;
@@ -43,9 +45,9 @@ namespace School.Tests
         /// <summary>Sets HttpContext.Current to a request from 127.0.0.1, as the log reads its address.</summary>
         public static void Request()
         {
-            // The data layer reads its configuration once; read it before a request context
-            // turns the configuration over to ASP.NET's.
+            // The data layer, like this helper, reads its configuration once: before the context.
             new School_DAL.SkyData();
+            f.GetType();
             HttpContext.Current = new HttpContext(new SimpleWorkerRequest("/", Path.GetTempPath(), "default.aspx", "", new StringWriter()));
         }
     }
