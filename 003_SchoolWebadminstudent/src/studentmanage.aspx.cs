@@ -8,6 +8,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using School_BLL;
+using clsPublic = School_BLL.clsPublic;
+using clsStudent = School_BLL.clsStudent;
 using School_Entity;
 
 namespace School_Web.admin.student
@@ -78,6 +80,7 @@ namespace School_Web.admin.student
                 clsStudent.WebStudent work1 = new clsStudent.WebStudent();
                 S_SkyStudent studentinfo = new S_SkyStudent();
                 studentinfo = work1.BasicGetStudentByID(id);
+                studentinfo.sSkyCID = studentinfo.iClassID;
                 SkySSetForm(this.Page, studentinfo);
                 SkyInitTeacherInfo(drpSkyDSUserID,drpSkyDSDID.SelectedItem.Value);
                 SkyProfessional();
@@ -166,8 +169,8 @@ namespace School_Web.admin.student
                 //新增部分
                 if (id == "")
                 {
-                    studentinfo.dCreateDate = DateTime.Now.ToString();
-                    studentinfo.sIP = Request.UserHostAddress.ToString();
+                    studentinfo.dDate = DateTime.Now.ToString();
+                    studentinfo.sSIp = Request.UserHostAddress.ToString();
                     studentinfo.sSState = "1";
                 }
                 else
@@ -228,6 +231,9 @@ namespace School_Web.admin.student
                         return;
                     }
                 }
+                //未填密码时保留原密码
+                studentinfo.sSPwd = studentinfo.sUserPwd ?? work.BasicGetStudentByID(id).sSPwd;
+                studentinfo.iClassID = studentinfo.sSkyCID;
                 sReturn = work.BasicUpdateStudentByID(studentinfo, Userid, SkyConfig);
                 if (btnSubmit.CommandName.ToLower() == "b")
                 {
