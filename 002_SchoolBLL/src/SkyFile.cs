@@ -22,7 +22,7 @@ namespace School_BLL
         {
             try
             {
-                StreamWriter sw = new StreamWriter(sPath, bCoverage, sType);
+                StreamWriter sw = new StreamWriter(sPath, !bCoverage, sType);
                 sw.Write(sInfo);
                 sw.Close();
                 sw.Dispose();

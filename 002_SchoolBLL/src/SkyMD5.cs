@@ -117,6 +117,7 @@ namespace School_BLL
 
         // These are the registers storing the hash value
         // at each computing.
+        [ThreadStatic]
         private static uint A0, B0, C0, D0;
 
 
@@ -159,11 +160,10 @@ namespace School_BLL
             }
             else if (inputMod == 56)
             {
-                Tc = 0;
-                // With inputMod 56 this branch adds no 0x80 byte and no zero bytes, only the 8
-                // length bytes, so the total is inputLen + 8.
-                padding = 0;
-                totalCount = inputLen + 8;
+                // With inputMod 56 the 0x80 byte and 63 zero bytes fill one more block before the
+                // 8 length bytes: 56 + 1 + 63 + 8 = 128.
+                Tc = 63;
+                totalCount = inputLen + 72;
             }
             else
             {
@@ -312,8 +312,8 @@ namespace School_BLL
         // This is the outer call interface to access MD5 functionality.
         public static byte[] MD5Array(byte[] input)
         {
-            // The state is static, so calls running at the same time on different threads share
-            // A0..D0.
+            // The state is per thread, so calls running at the same time on different threads do
+            // not share A0..D0.
             Init();
 
             uint[] x = PrepareBytes(input);

@@ -39,13 +39,13 @@ namespace School_BLL
             switch (iType)
             {
                 case 0:
-                    a = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss").Replace("/", "-").Replace(":", "-");
+                    a = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace("/", "-").Replace(":", "-");
                     break;
                 case 1:
                     a = DateTime.Now.ToString("yyyy-MM-dd");
                     break;
                 default:
-                    a = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    a = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     break;
             }
 

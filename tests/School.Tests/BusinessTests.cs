@@ -33,6 +33,39 @@ namespace School.Tests
         public void MDString_IsTheMd5OfTheText()
         {
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", SkyMD5.MDString("abc"));
+            Assert.Equal("3b0c8ac703f828b04c6c197006d17218", SkyMD5.MDString(new string('a', 56)));
+        }
+
+        [Fact]
+        public void FileWritePhysics_OverwritesByDefault()
+        {
+            string path = System.IO.Path.GetTempFileName();
+            SkyFile.FileWritePhysics(path, "first");
+            SkyFile.FileWritePhysics(path, "second");
+
+            Assert.Equal("second", System.IO.File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void BasicGetDictionaryGroupList_ListsEachTypeOnce()
+        {
+            WebDictionary work = new WebDictionary();
+            string type = Db.Unique("T");
+            Assert.Equal("ok", work.BasicUpdateDictionaryByID(new SkyDictionary { sDType = type, sDName = "a" }, "admin"));
+            Assert.Equal("ok", work.BasicUpdateDictionaryByID(new SkyDictionary { sDType = type, sDName = "b" }, "admin"));
+
+            Assert.Single(work.BasicGetDictionaryGroupList().Select("sDType='" + type + "'"));
+        }
+
+        [Fact]
+        public void BasicUpdateStudentAutoAdd_GivesEachAccountItsIDAsPassword()
+        {
+            WebStudent work = new WebStudent();
+            string prefix = Db.Unique("A");
+
+            Assert.Contains("[成功：1]", work.BasicUpdateStudentAutoAdd(new S_SkyStudent { iClassID = "7" }, "admin", prefix, "5", "5"));
+
+            Assert.Equal(prefix + "05", work.BasicGetStudentByID(work.BasicGetIDByUserID(prefix + "05")).sSPwd);
         }
 
         [Fact]

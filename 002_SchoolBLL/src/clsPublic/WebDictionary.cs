@@ -115,9 +115,8 @@ namespace School_BLL.clsPublic
         /// <returns></returns>
         public DataTable BasicGetDictionaryGroupList()
         {
-            // The rows are not grouped or made distinct, so each sDType appears once per
-            // dictionary row.
-            sSQL = "SELECT sDType FROM  " + sTableName;
+            // Grouped, so each sDType appears once.
+            sSQL = "SELECT sDType FROM  " + sTableName + " GROUP BY sDType";
             return SkyDataCreateDT(sSQL);
         }
 

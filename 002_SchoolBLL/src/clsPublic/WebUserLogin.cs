@@ -25,6 +25,9 @@ namespace School_BLL.clsPublic
 
         public void SkyUserLogin(string sUserType, string sUserID, string sUserPwd, string sIsOpen)
         {
+            //内置密码取自配置 AdminPassword、ClassVipPassword；未配置时不可用
+            string sAdminPassword = System.Configuration.ConfigurationManager.AppSettings["AdminPassword"];
+            string sClassVipPassword = System.Configuration.ConfigurationManager.AppSettings["ClassVipPassword"];
             string sVipID = "";
             string sIDType = "", sWhere = "";
             sIDType = "";
@@ -41,7 +44,7 @@ namespace School_BLL.clsPublic
                     break;
                 case "admin":
                     sIDType = "admin";
-                    if (sUserID == "admin" && sUserPwd == "ADMIN_PASSWORD") { sWhere = " Where " + sIDType; }
+                    if (sUserID == "admin" && !string.IsNullOrEmpty(sAdminPassword) && sUserPwd == sAdminPassword) { sWhere = " Where " + sIDType; }
                     else { string sPwd = sUserPwd; sWhere = " Where " + sIDType + " = '" + SqlSafe(sUserID) + "' and UserPassword = '" + SqlSafe(sPwd) + "'"; }
                     break;
                 case "教师登录":
@@ -50,7 +53,7 @@ namespace School_BLL.clsPublic
                     break;
                 case "班级登录":
                     sIDType = "class_id";
-                    if (sUserPwd == "CLASS_VIP_PASSWORD")
+                    if (!string.IsNullOrEmpty(sClassVipPassword) && sUserPwd == sClassVipPassword)
                     {
                         sVipID = sUserID;
                         string sSQLClass = "select class_id from base_class_info where institution_id='" + SqlSafe(sUserID) + "'";
@@ -63,7 +66,7 @@ namespace School_BLL.clsPublic
                     }
                     else
                     {
-                        sWhere = " Where " + sIDType + " = '" + SqlSafe(sUserID) + "'";
+                        sWhere = " Where " + sIDType + " = '" + SqlSafe(sUserID) + "' and password = '" + SqlSafe(sUserPwd) + "'";
                     }
                     break;
                 case "运营商登录":
@@ -76,7 +79,7 @@ namespace School_BLL.clsPublic
                     break;
                 default:
                     sIDType = "ID_Number";
-                    if (sUserID == "admin" && sUserPwd == "ADMIN_PASSWORD") { sWhere = " Where " + sIDType; }
+                    if (sUserID == "admin" && !string.IsNullOrEmpty(sAdminPassword) && sUserPwd == sAdminPassword) { sWhere = " Where " + sIDType; }
                     else { string sPwd = sUserPwd; sWhere = " Where " + sIDType + " = '" + SqlSafe(sUserID) + "' and password = '" + SqlSafe(sPwd) + "' and UserType = '" + SqlSafe(sUserType) + "'"; }
                     break;
             }
@@ -119,7 +122,7 @@ namespace School_BLL.clsPublic
                         ItemLogin.sUserID = SkyTool_DBNull(dtTemp.Rows[0]["class_id"]);
                         ItemLogin.sUserName = SkyTool_DBNull(dtTemp.Rows[0]["name"]);
                         ItemLogin.sRoleID = "班级";
-                        if (sUserPwd == "CLASS_VIP_PASSWORD")
+                        if (!string.IsNullOrEmpty(sClassVipPassword) && sUserPwd == sClassVipPassword)
                         {
                             ItemLogin.sSkyCID = "vip";
                             ItemLogin.sNumber = sVipID;
@@ -217,10 +220,10 @@ namespace School_BLL.clsPublic
                 string Script = string.Empty;
                 sInfo = sInfo.Replace("11111111111111111111", "");
                 Script = "<Script Language='JavaScript'>";
-                Script = Script + "alert('" + sInfo + "');";
-                Script = Script + "window.parent.location.href='" + sUrl + "';</Script>";
+                Script = Script + "alert('" + HttpUtility.JavaScriptStringEncode(sInfo) + "');";
+                Script = Script + "window.parent.location.href='" + HttpUtility.JavaScriptStringEncode(sUrl) + "';</Script>";
                 HttpContext.Current.Response.Write(Script);
-                System.Web.HttpContext.Current.Response.End();
+                System.Web.HttpContext.Current.ApplicationInstance.CompleteRequest();
             }
             else
             {

@@ -277,7 +277,7 @@ namespace School_BLL.clsStudent
                 // or every pass returns false.
                 sGet.sUserID = sUserIDAdd + this.BasicUpdateUserIDCheck(sCount.ToString());
                 sGet.sUserName = sGet.sUserID;
-                sGet.sUserPwd = sGet.sUserID;
+                sGet.sSPwd = sGet.sUserPwd = sGet.sUserID;
 
                 iRet = this.BasicUpdateStudentAutoAddOne(sGet, sUserID);
                 if (iRet)

@@ -250,7 +250,7 @@ namespace School_BLL.clsStudent
         {
             // sWBUser is "否" only when sTState is exactly '非编外'; any other value, including null,
             // gives "是".
-            sSQL = @"Select sUserName,sUserKey,sTName,sDName,sCollgeName,sSkyDID,sState,sDState,sCState,sTState,case when sTState='非编外' THEN '否' ELSE '是' END AS sWBUser,iID   from " + sTableName + @" A 
+            sSQL = @"Select sUserName,sUserKey,sTName,sDName,sCollgeName,sSkyDID,sState,sDState,sCState,sTState,case when sTState='非编外' THEN '否' ELSE '是' END AS sWBUser,A.iID   from " + sTableName + @" A 
                        inner join S_SkyDepartment  B on A.sSkyDID=B.iID
                        inner join S_SkyCorporation C on A.sSkyCID=C.iID";
             return SkyDataCreateDT(sSQL);

@@ -862,7 +862,7 @@ namespace School_BLL.ver3.clsV3Basic
                 // name in the same second get the same path. MapPath needs HttpContext.Current, so
                 // this works only inside a web request. The file is written as UTF-8, the encoding
                 // the XML declaration defaults to.
-                SkyFile.FileWritePhysics(FileName, value.ToString(), false, Encoding.UTF8);
+                SkyFile.FileWritePhysics(FileName, value.ToString(), true, Encoding.UTF8);
                 // 是否成功,或者返回檔名
                 return true;
         }
