@@ -190,22 +190,23 @@ namespace School_BLL
             return SkyT.DataskyDataCreateDs(SkySql, Cpage, CPagesize);
         }
           
-        public DataTable SkyDataCreateDT(string SkySQL)
+        //values 依次绑定到语句中的 @p0、@p1……
+        public DataTable SkyDataCreateDT(string SkySQL, params object[] values)
         {
             SkyData SkyT = new SkyData();
-            return SkyT.DataskyDataCreateDT(SkySQL);
+            return SkyT.DataskyDataCreateDT(SkySQL, values);
         }
            
-        public int SkyDataSQLOpr(string SkySQL)
+        public int SkyDataSQLOpr(string SkySQL, params object[] values)
         {
             SkyData SkyT = new SkyData();
-            return SkyT.DataskyDataSqlOpr(SkySQL);
+            return SkyT.DataskyDataSqlOpr(SkySQL, values);
         }
           
-        public string SkyDataSQLExecuteScalar(string SkySQL)
+        public string SkyDataSQLExecuteScalar(string SkySQL, params object[] values)
         {
             SkyData SkyT = new SkyData();
-            return SkyT.DataskyDataSQLExecuteScalar(SkySQL);
+            return SkyT.DataskyDataSQLExecuteScalar(SkySQL, values);
         }
 
         #region Data_SkyDataCreateExcelDT

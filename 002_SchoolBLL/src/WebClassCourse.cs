@@ -74,8 +74,8 @@ namespace School_BLL
 
             public School_Entity.S_SkyClassCourse BasicGetClassCourseByID(string sID)
             {
-                sSQL = "select * from " + this.sTableName + " where iID=" + sID;
-                DataTable dt = this.SkyDataCreateDT(this.sSQL);
+                sSQL = "select * from " + this.sTableName + " where iID=@p0";
+                DataTable dt = this.SkyDataCreateDT(this.sSQL, sID);
                 School_Entity.S_SkyClassCourse mInfo = new School_Entity.S_SkyClassCourse();
                 if (dt.Rows.Count > 0)
                 {
@@ -87,8 +87,8 @@ namespace School_BLL
 
             public School_Entity.S_SkyClassCourse BasicGetClassCourseByCourseID(string sID)
             {
-                sSQL = "select * from " + this.sTableName + " where sSkyDepartCourseID='" + sID + "'";
-                DataTable dt = this.SkyDataCreateDT(this.sSQL);
+                sSQL = "select * from " + this.sTableName + " where sSkyDepartCourseID=@p0";
+                DataTable dt = this.SkyDataCreateDT(this.sSQL, sID);
                 School_Entity.S_SkyClassCourse mInfo = new School_Entity.S_SkyClassCourse();
                 if (dt.Rows.Count > 0)
                 {
@@ -102,8 +102,8 @@ namespace School_BLL
             {
                 School_Entity.S_SkyClassCourse mInfo = new School_Entity.S_SkyClassCourse();
                 mInfo = BasicGetClassCourseByID(sID);
-                sSQL = "select * from S_SkyClassCourse where iid=" + sID;
-                DataTable dt = this.SkyDataCreateDT(this.sSQL);
+                sSQL = "select * from S_SkyClassCourse where iid=@p0";
+                DataTable dt = this.SkyDataCreateDT(this.sSQL, sID);
                 if (dt.Rows.Count > 0)
                 {
                     mInfo.sSkyTID = this.SkyTool_DBNull(dt.Rows[0]["sSkyTID"]);
@@ -120,8 +120,8 @@ namespace School_BLL
             {
                 School_Entity.S_SkyClassCourse mInfo = new School_Entity.S_SkyClassCourse();
                 mInfo = BasicGetClassCourseByCourseID(sID);
-                sSQL = "select * from S_SkyDefaultCourse where iID='" + sID + "'";
-                DataTable dt = this.SkyDataCreateDT(this.sSQL);
+                sSQL = "select * from S_SkyClassCourse where sSkyDepartCourseID=@p0";
+                DataTable dt = this.SkyDataCreateDT(this.sSQL, sID);
                 if (dt.Rows.Count > 0)
                 {
                     mInfo.sSkyTID = this.SkyTool_DBNull(dt.Rows[0]["sSkyTID"]);
@@ -170,14 +170,14 @@ namespace School_BLL
 
                     if (sDateString != string.Empty)
                     {
-                        sSQL = "delete * from S_SkyClassDate where sSkyDepartmentCourseID='" + sGet.sSkyDepartCourseID + "'";
-                        this.SkyDataSQLOpr(sSQL);
+                        sSQL = "delete from S_SkyClassDate where sSkyDepartmentCourseID=@p0";
+                        this.SkyDataSQLOpr(sSQL, sGet.sSkyDepartCourseID);
                         string[] sdate = sDateString.Split(',');
                         int i = 0;
                         while (i < sdate.Length)
                         {
-                            sSQL = "insert into S_SkyClassDate (sSkyDepartmentCourseID,sSkyDateID) values ('" + sGet.sSkyDepartCourseID + "'," + sdate[i] + ")";
-                            this.SkyDataSQLOpr(sSQL);
+                            sSQL = "insert into S_SkyClassDate (sSkyDepartmentCourseID,sSkyDateID) values (@p0,@p1)";
+                            this.SkyDataSQLOpr(sSQL, sGet.sSkyDepartCourseID, sdate[i]);
                             i += 1;
                         }
                     }
@@ -379,7 +379,7 @@ namespace School_BLL
                 switch (sOprID)
                 {
                     case "1":
-                        sSQL = "update S_SkyClassCourse set sSkyUsed=" + s1;
+                        sSQL = "update S_SkyClassCourse set sSkyUsed=@p0";
                         if (s1 == "0")
                         {
                             sRes = "删除";
@@ -391,7 +391,7 @@ namespace School_BLL
 
                         break;
                     case "2":
-                        sSQL = "update S_SkyDefaultCourse set sCourseUsed=" + s1;
+                        sSQL = "update S_SkyDefaultCourse set sCourseUsed=@p0";
                         if (s1 == "0")
                         {
                             sRes = "删除";
@@ -403,13 +403,13 @@ namespace School_BLL
 
                         break;
                     case "3":
-                        sSQL = "update S_SkyClassCourse set sSkyCourseID='" + s1 + "',sSkyCourseType='" + s2 + "'";
+                        sSQL = "update S_SkyClassCourse set sSkyCourseID=@p0,sSkyCourseType=@p1";
                         sRes = "系统维护";
                         break;
                 }
 
-                sSQL = sSQL + " where sSkyTID='" + sSkyTID + "' ";
-                this.SkyDataSQLOpr(sSQL);
+                sSQL = sSQL + " where sSkyTID=@p2 ";
+                this.SkyDataSQLOpr(sSQL, s1, s2, sSkyTID);
                 this.SkyWriteLog(School_Entity.SkyWriteLog_FuncID.sfbClassCourse, School_Entity.SkyWriteLog_OprType.edit, sRes, sRes, sUserID);
                 return sRes;
             }

@@ -78,8 +78,9 @@ namespace School.Tests
 
             DataTable dt = work.BasicGetDepartmentAll();
 
-            Assert.Single(dt.Select("sDName='" + shown + "'"));
+            DataRow row = Assert.Single(dt.Select("sDName='" + shown + "'"));
             Assert.Empty(dt.Select("sDName='" + hidden + "'"));
+            Assert.Equal(shown, work.BasicGetDepartmentByID(row["iID"].ToString()).sDName);
         }
 
         [Fact]

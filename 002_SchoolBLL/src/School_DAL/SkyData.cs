@@ -39,16 +39,21 @@ namespace School_DAL
             return conn;
         }
 
-        private DbCommand Command(DbConnection conn, string sSQL)
+        //values 依次绑定到 @p0、@p1……
+        private DbCommand Command(DbConnection conn, string sSQL, params object[] values)
         {
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandText = sSQL;
+            for (int i = 0; i < values.Length; i++)
+            {
+                AddParameter(cmd, "p" + i, values[i]);
+            }
             return cmd;
         }
 
-        public DataTable DataskyDataCreateDT(string SkySQL)
+        public DataTable DataskyDataCreateDT(string SkySQL, params object[] values)
         {
-            return DataskyDataCreateDs(SkySQL, "Table").Tables[0];
+            return DataskyDataCreateDs(SkySQL, "Table", 0, 0, values).Tables[0];
         }
 
         public DataSet DataskyDataCreateDs(string SkySQL, string TName)
@@ -64,13 +69,13 @@ namespace School_DAL
         /// <summary>
         /// 从第 Cpage 行起取 CPagesize 行；CPagesize 为 0 取全部
         /// </summary>
-        public DataSet DataskyDataCreateDs(string SkySql, string skyTName, int Cpage, int CPagesize)
+        public DataSet DataskyDataCreateDs(string SkySql, string skyTName, int Cpage, int CPagesize, params object[] values)
         {
             DataSet ds = new DataSet();
             using (DbConnection conn = Open())
             {
                 DbDataAdapter da = factory.CreateDataAdapter();
-                da.SelectCommand = Command(conn, SkySql);
+                da.SelectCommand = Command(conn, SkySql, values);
                 da.Fill(ds, Cpage, CPagesize, skyTName);
             }
             return ds;
@@ -79,13 +84,13 @@ namespace School_DAL
         /// <summary>
         /// 执行语句，成功返回 0，数据库报错返回 -1
         /// </summary>
-        public int DataskyDataSqlOpr(string SkySQL)
+        public int DataskyDataSqlOpr(string SkySQL, params object[] values)
         {
             using (DbConnection conn = Open())
             {
                 try
                 {
-                    Command(conn, SkySQL).ExecuteNonQuery();
+                    Command(conn, SkySQL, values).ExecuteNonQuery();
                     return 0;
                 }
                 catch (DbException)
@@ -95,11 +100,11 @@ namespace School_DAL
             }
         }
 
-        public string DataskyDataSQLExecuteScalar(string SkySQL)
+        public string DataskyDataSQLExecuteScalar(string SkySQL, params object[] values)
         {
             using (DbConnection conn = Open())
             {
-                object o = Command(conn, SkySQL).ExecuteScalar();
+                object o = Command(conn, SkySQL, values).ExecuteScalar();
                 return o == null || Convert.IsDBNull(o) ? "" : o.ToString();
             }
         }

@@ -38,7 +38,7 @@ namespace School_BLL.clsCourse
 
             if (dt.Rows.Count > 0)
             {
-                sRe = (S_SkyDepartmentCourse)SkyReflectionUpdate(dt.Rows[0], sRe);
+                sRe = (S_SkyDepartmentCourse)SkyReflectionUpdate(dt.Rows[0], new S_SkyDepartmentCourse());
             }
 
             return sRe;

@@ -39,7 +39,7 @@ namespace School_BLL.clsPublic
             S_SkyDepartment sRe = null;
             if (dt.Rows.Count > 0)
             {
-                sRe = (S_SkyDepartment)SkyReflectionUpdate(dt.Rows[0], sRe);
+                sRe = (S_SkyDepartment)SkyReflectionUpdate(dt.Rows[0], new S_SkyDepartment());
             }
 
             return sRe;

@@ -32,7 +32,7 @@ namespace School_BLL.clsPublic
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string BasicGetMenuByPower(string RoleID)
         {
-            RoleID = SkyDataSQLExecuteScalar(pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186544) + RoleID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186638));
+            RoleID = SkyDataSQLExecuteScalar(pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186544) + Convert.ToInt64(RoleID) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186638));
             RoleID = RoleID.Trim(new char[] { '#' });
             RoleID = RoleID.Replace('#', ',');
             string sSQLIn = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186644) + sTableName.ToString() + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186676) + RoleID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186736);
@@ -43,7 +43,7 @@ namespace School_BLL.clsPublic
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataTable BasicGetMenuByPowerDt(string RoleID)
         {
-            RoleID = SkyDataSQLExecuteScalar(pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186802) + RoleID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186896));
+            RoleID = SkyDataSQLExecuteScalar(pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186802) + Convert.ToInt64(RoleID) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186896));
             RoleID = RoleID.Trim(new char[] { '#' });
             RoleID = RoleID.Replace('#', ',');
             string sSQLIn = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186902) + sTableName.ToString() + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186934) + RoleID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186994);
@@ -127,7 +127,7 @@ namespace School_BLL.clsPublic
             string sTable = sTableName;
             string sSQL;
 
-            sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188214) + sTable.ToString() + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188246) + sID;
+            sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188214) + sTable.ToString() + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188246) + Convert.ToInt64(sID);
             System.Data.DataTable dt = SkyDataCreateDT(sSQL);
 
             if (dt.Rows.Count > 0)
@@ -157,9 +157,9 @@ namespace School_BLL.clsPublic
             {
                 // Insert
                 sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188422) + sTable + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188450) + sGet.iID +
-                                pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188624) + sGet.iparentID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188630) + sGet.smName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188638) + sGet.ishowID +
-                                pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188646) + sGet.smToolTip + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188654) + sGet.smUrl + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188664) + sGet.smTarget +
-                                pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188674) + sGet.imExpand + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188682) + sGet.smIOpen + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188690) + sGet.smIClose +
+                                pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188624) + sGet.iparentID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188630) + SqlText(sGet.smName) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188638) + sGet.ishowID +
+                                pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188646) + SqlText(sGet.smToolTip) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188654) + SqlText(sGet.smUrl) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188664) + SqlText(sGet.smTarget) +
+                                pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188674) + sGet.imExpand + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188682) + SqlText(sGet.smIOpen) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188690) + SqlText(sGet.smIClose) +
                                 pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188700);
 
                 int nInsert = SkyDataSQLOpr(sSQL);
@@ -174,7 +174,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188756) + sTable + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188788) + sGet.iID;
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188756) + sTable + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188788) + Convert.ToInt64(sGet.iID);
                 b = SkyDataUpDate(sSQL, sGet, false);
                 if (b == true)
                 {
@@ -193,7 +193,7 @@ namespace School_BLL.clsPublic
         public string BasicDeleteMenuByID(string sID)
         {
             string sTable = sTableName;
-            string sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188852) + sTable + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188870) + sID;
+            string sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188852) + sTable + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188870) + Convert.ToInt64(sID);
             int nDel = SkyDataSQLOpr(sSQL);
             if (nDel == 0)
             {
@@ -210,6 +210,12 @@ namespace School_BLL.clsPublic
         {
             A886fCgdsnF5OFyCrW.nvm0ScYKlbka3Dt7mA.w3WFSGjzaHOx8();
             sTableName = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188990);
+        }
+
+        //文本值中的单引号成对写出
+        private static string SqlText(string sValue)
+        {
+            return sValue == null ? null : sValue.Replace("'", "''");
         }
     }
 

@@ -14,7 +14,7 @@ namespace School_BLL.clsPublic
         public School_Entity.S_SkyRegNews BasicGetRegNewsByID(string sID)
         {
             School_Entity.S_SkyRegNews pModel = default(School_Entity.S_SkyRegNews);
-            sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184628) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184660) + sID;
+            sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184628) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184660) + System.Convert.ToInt64(sID);
             System.Data.DataTable pDT = SkyDataCreateDT(sSQL);
 
             if (pDT.Rows.Count > 0)
@@ -49,7 +49,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184796) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184828) + sGet.iID;
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184796) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184828) + System.Convert.ToInt64(sGet.iID);
                 bResult = this.SkyDataUpDate(sSQL, sGet, false);
                 if (bResult)
                 {

@@ -16,7 +16,7 @@ namespace School_BLL.clsPublic
         //获取学期[学期]
         public School_Entity.S_SkyTerm BasicGetTermByID(string sID)
         {
-            sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185680) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185712) + sID;
+            sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185680) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185712) + Convert.ToInt64(sID);
             System.Data.DataTable pDT = SkyDataCreateDT(sSQL);
 
             School_Entity.S_SkyTerm pModel = default(School_Entity.S_SkyTerm);
@@ -70,7 +70,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185992) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186024) + sGet.iID;
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185992) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186024) + Convert.ToInt64(sGet.iID);
                 bResult = this.SkyDataUpDate(sSQL, sGet, false);
                 if (bResult)
                 {
@@ -111,11 +111,11 @@ namespace School_BLL.clsPublic
 
                 sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186100) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186118);
                 this.SkyDataSQLOpr(sSQL);
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186154) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186172) + sIsDefault;
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186154) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186172) + Convert.ToInt64(sIsDefault);
                 this.SkyDataSQLOpr(sSQL);
 
 
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186228) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186274) + sIsDefault;
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186228) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186274) + Convert.ToInt64(sIsDefault);
                 string sID = this.SkyDataSQLExecuteScalar(sSQL);
 
                 this.SkyWriteLog(SkyWriteLog_FuncID.School_Term, SkyWriteLog_OprType.Modify, pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186298), pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186310), sID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186322) + sIsDefault, sSQL, sUserID);

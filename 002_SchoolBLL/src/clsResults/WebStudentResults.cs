@@ -77,11 +77,11 @@ namespace School_BLL.clsResults
             bool bResult = false;
             string sInfo = "";
 
-            // The message and the false result are set only when this count comes back as the
-            // string "0". Any other value leads to the insert.
+            // The message and the false result are set when the class has graduated students; a
+            // count of "0" leads to the insert.
             sSQL = @"SELECT COUNT(iID) FROM student WHERE iID = " + SkySqlNumber(sClassID) + @" AND sStatus ='已毕业'";
             sInfo = SkyDataSQLExecuteScalar(sSQL);
-            if (sInfo == "0")
+            if (sInfo != "0")
             {
                 sInfo = "这个班已经毕业";
                 bResult = false;
@@ -148,11 +148,10 @@ namespace School_BLL.clsResults
                         sSQL = @"DELETE FROM T_Result WHERE sSkyDepartCourseID='" + SkySqlQuote(sSkyDepartCourseID) + @"'";
                         sReturn = "先把原先数据删除了，在重新添加。";
                         SkyDataSQLOpr(sSQL);
-                        // The course ID is looked up in T_Coursecenter_middle by iID using the
-                        // passed value. The LEFT JOIN with "T_Result.iID IS NULL" inserts only
+                        // Every row gets the passed course ID. The LEFT JOIN with "T_Result.iID IS NULL" inserts only
                         // students who have no row yet. New rows get sResult 0, bIsMakeUp 0 and 75
                         // for am, pm and dg.
-                        sSQL = @"INSERT INTO T_Result (sSkyDepartCourseID,sUserID,sResult,bIsMakeUp,am,pm,dg) SELECT temp2.sSkyDepartCourseID,temp2.iID,0,0,75,75,75 FROM(SELECT a.iID,'sSkyDepartCourseID' = (SELECT sSkyDepartCourseID FROM T_Coursecenter_middle WHERE iID = '{0}') FROM(select iID FROM UserInfo WHERE iPartID = {1} AND sStatus = '正常' AND iType = 1) AS a) AS temp2 LEFT OUTER JOIN T_Result ON temp2.sSkyDepartCourseID=T_Result.sSkyDepartCourseID AND temp2.iID = T_Result.sUserID WHERE T_Result.iID IS NULL";
+                        sSQL = @"INSERT INTO T_Result (sSkyDepartCourseID,sUserID,sResult,bIsMakeUp,am,pm,dg) SELECT temp2.sSkyDepartCourseID,temp2.iID,0,0,75,75,75 FROM(SELECT a.iID,'sSkyDepartCourseID' = '{0}' FROM(select iID FROM UserInfo WHERE iPartID = {1} AND sStatus = '正常' AND iType = 1) AS a) AS temp2 LEFT OUTER JOIN T_Result ON temp2.sSkyDepartCourseID=T_Result.sSkyDepartCourseID AND temp2.iID = T_Result.sUserID WHERE T_Result.iID IS NULL";
                         // Replace is used rather than string.Format, and it substitutes every
                         // occurrence of each placeholder.
                         sSQL = sSQL.Replace("{0}", SkySqlQuote(sSkyDepartCourseID));

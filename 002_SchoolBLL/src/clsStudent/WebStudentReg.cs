@@ -316,9 +316,9 @@ namespace School_BLL.clsStudent
         /// <returns></returns>
         public String BasicUpdateUserIDCheck(String sUserID)
         {
-            if (sUserID.Length == 1)
+            if (sUserID.Length < 4)
             {
-                sUserID = "000" + sUserID;
+                sUserID = sUserID.PadLeft(4, '0');
             }
 
             return sUserID;
@@ -381,8 +381,8 @@ namespace School_BLL.clsStudent
             //获取数据表
             DataTable dt = this.BasicGetStudentRegByIDList(sStudentRegList);
 
-            //按状态筛选学生
-            DataRow[] rows = dt.Select("iState=" + SkySqlNumber(sState));
+            //筛选状态将被改变的学生
+            DataRow[] rows = dt.Select("iState<>" + SkySqlNumber(sState));
             for (int i = 0; i < rows.Length; i++)
             {
                 siResult = siResult + rows[i]["sUserID"].ToString() + "，";
@@ -490,8 +490,8 @@ namespace School_BLL.clsStudent
             iChgClass = Convert.ToInt32(this.SkyDataSQLExecuteScalar(sSQL));
             if (iChgClass == 0)
             {
-                sSQL = "select iID from " + sTableName + " where iSkyISEnabled=1 and iDID=" + SkySqlNumber(sDepartment) + " and iPID=" + SkySqlNumber(sProfessional);
-                sSQL = sSQL + " and iID=" + SkySqlNumber(sClass) + " and iUpdateID=" + SkySqlNumber(sUserID) + " where iID in (" + SkySqlNumberList(sStudentReg);
+                sSQL = "update " + sTableName + " set iDID=" + SkySqlNumber(sDepartment) + ",iPID=" + SkySqlNumber(sProfessional);
+                sSQL = sSQL + ",iCID=" + SkySqlNumber(sClass) + ",iUpdateID=" + SkySqlNumber(sUserID) + " where iSkyISEnabled=1 and iID in (" + SkySqlNumberList(sStudentReg) + ")";
 
                 //执行
                 iChgClass = this.SkyDataSQLOpr(sSQL);

@@ -59,7 +59,7 @@ namespace School_BLL.clsWeb
                 // Every non-word character is stripped from the board ID before it becomes part of
                 // a table name, since a table name cannot be quoted like a value. For example
                 // "a-1" turns into the suffix "a1".
-                sSQL = "SELECT * FROM  " + GlobSet.BDN + sTableName + "_Cid_" + Regex.Replace(sBbs ?? "", @"[^\w]", "") + " where iIsValidate =1";
+                sSQL = "SELECT * FROM  " + sTableName + "_Cid_" + Regex.Replace(sBbs ?? "", @"[^\w]", "") + " where iIsValidate =1";
             }
             DataTable dt = SkyDataCreateDT(sSQL);
             return dt;

@@ -53,10 +53,10 @@ namespace School_BLL.clsWeb
         /// <returns></returns>
         public DataTable BasicGetWebColumnByPID(string sColumn)
         {
-            // With an empty sColumn the query ends in "Pid=" with no value.
+            // With an empty sColumn the top-level columns (Pid=0) are listed.
             if (sColumn == "")
             {
-                sSQL = "SELECT * FROM " + sTableName + "  WHERE Pid=" + sColumn;
+                sSQL = "SELECT * FROM " + sTableName + "  WHERE Pid=0";
             }
             else
             {

@@ -183,7 +183,7 @@ namespace School_BLL.clsWebForm
                     {
                         sDef = sDefaultValue;
                     }
-                    sResult = String.Format(sHTML[5], sID, sID, HtmlText(sDef)) + sHTML[5];
+                    sResult = String.Format(sHTML[5], sID, sID, HtmlText(sDef));
                     break;
                 case "yyyyMM":
                     sResult =sHTML[6];

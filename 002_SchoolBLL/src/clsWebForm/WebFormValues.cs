@@ -60,7 +60,7 @@ namespace School_BLL.clsWebForm
             else
             {
                 //修改物品
-                sDataUpDate = @" update " + sUpDateT + @" set * from " + sUpDateT + @" where sRetID = '" + SqlText(sGet.iID) + "'";
+                sDataUpDate = @" update " + sUpDateT + @" set * from " + sUpDateT + @" where iID = '" + SqlText(sGet.iID) + "'";
                 iRet = SkyDataUpDate(sDataUpDate, sGet, false);
                 if (iRet)
                 {
