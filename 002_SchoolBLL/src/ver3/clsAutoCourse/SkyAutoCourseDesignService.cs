@@ -10,9 +10,8 @@ namespace School_BLL.ver3.clsAutoCourse
             int iResult = 0;
             // The table name is the entity's class name, so class and table must share a name.
             sSQL = @"SELECT * FROM  " + objType.GetType().Name + " WHERE ";
-            // sSearch is appended to, not reset, so a second call on the same instance adds "1=1"
-            // again after the previous text.
-            sSearch += @"1=1";
+            // sSearch is set anew on each call.
+            sSearch = @"1=1";
             sSQL += sSearch;
             iResult = res.PaginationPage(sSQL, ref pPage);
             return iResult;

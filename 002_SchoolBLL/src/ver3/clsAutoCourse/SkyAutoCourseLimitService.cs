@@ -27,6 +27,7 @@ namespace School_BLL.ver3.clsAutoCourse
             int iCount = 0;
 
             sSQL = @"select * from " + objType.GetType().Name + @" as HObjLimit where 1=1 ";
+            sSearch = "";
 
             if (!(string.IsNullOrEmpty(objType.sSkyTID)))
             {

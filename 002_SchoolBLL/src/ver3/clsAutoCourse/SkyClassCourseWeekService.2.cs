@@ -14,9 +14,10 @@ namespace School_BLL.ver3.clsAutoCourse
         public int GetList(SkyClassCourseWeek objType, ref PaginationPage pPage)
         {
             int iRes = 0;
-            // The base text is only an ORDER BY and the filters begin with AND, so PaginationPage
-            // must build the SELECT around them.
-            sSQL = "ORDER BY iID DESC";
+            // The base text is empty and the filters begin with AND, so PaginationPage must build
+            // the SELECT around them; the ORDER BY comes last.
+            sSQL = "";
+            sSearch = "";
 
             if (objType.sSkyDepartCourseID != "")
             {
@@ -112,7 +113,8 @@ namespace School_BLL.ver3.clsAutoCourse
         public int GetList(S_SkyStudent objType, ref PaginationPage pPage)
         {
             int iRes = 0;
-            sSQL = "AND SkyFstp.iSkyFlag <> '1' AND SkyFstp.iSkyFlag <> '2' ORDER BY iID DESC ";
+            sSQL = "AND SkyFstp.iSkyFlag <> '1' AND SkyFstp.iSkyFlag <> '2' ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += " AND sSkyDID LIKE'%" + SqlText(objType.sSkyDID) + "%'";
@@ -157,7 +159,7 @@ namespace School_BLL.ver3.clsAutoCourse
             if (objType.sSAdd5 != "")
             {
                 // Only the exact text 初一年级 selects by the three fixed ID prefixes; any other
-                // non-empty value takes the department lookup below.
+                // non-empty value is looked up as a department name below.
                 if (objType.sSAdd5 == "初一年级")
                 {
                     sSearch += " AND sSkyStudentID IN "
@@ -169,11 +171,11 @@ namespace School_BLL.ver3.clsAutoCourse
                 {
                     sSearch += " AND sSkyStudentID IN "
                        + "(SELECT SkyStudent.sSkyStudentID FROM SkyStudent WHERE sSkyDID= "
-                       + "(SELECT SkyDepart.sSkyDID FROM SkyDepart WHERE sSkyDName = ''))";
+                       + "(SELECT SkyDepart.sSkyDID FROM SkyDepart WHERE sSkyDName = '" + SqlText(objType.sSAdd5) + "'))";
                 }
                 
             }
-            sSearch += "ORDER BY iID DESC ";
+            sSearch += " ORDER BY iID DESC ";
             sSQL += sSearch;
             iRes = res.PaginationPage(sSQL, ref pPage);
 

@@ -24,6 +24,7 @@ namespace School_BLL.ver3.clsAutoCourse
                 + "'' as sWeek6LimitBy,'' as sWeek7LimitBy from " + objType.GetType().Name + " a";
             sSQL = sSQL + " left join DB_RenveTia.dbo.SkyClassCourse b on a.sSkyDepartCourseID=b.sSkyDepartCourseID ";
             sSQL = sSQL + " where a.iEnabled='1' ";
+            sSearch = "";
 
             //开始搜索
             if (((SkyClassCourseWeek)objType).sSkyDepartCourseID != "")

@@ -23,6 +23,7 @@ namespace School_BLL.ver3.clsAutoCourse
 
             sSQL = " select * from " + objType.GetType().Name + " ";
             sSQL = sSQL + " where iEnabled='1' ";
+            sSearch = "";
 
             //开始搜索
             if (((SkyCourseDateLimit)objType).sLTitle != "")

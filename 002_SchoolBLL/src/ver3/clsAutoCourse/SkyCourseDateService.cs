@@ -77,7 +77,7 @@ namespace School_BLL.ver3.clsAutoCourse
         {
             System.Data.DataTable dt = new System.Data.DataTable();
 
-            sSQL = "select *  from SkyCourseDate  where sSkyTID='{0}' and iEnabled='1' and sCTitle='3' and sSkyCID='{1}' order by sCourseNID asc,sDateString asc";
+            sSQL = "select *  from SkyCourseDate  where sSkyTID='{0}' and iEnabled='1' and sCType='3' and sSkyCID='{1}' order by sCourseNID asc,sDateString asc";
 
             sSQL = String.Format(sSQL , SqlText(sSkyTID),SqlText(sSkyCID));
             res.ExecuteSQL(sSQL, ref dt);

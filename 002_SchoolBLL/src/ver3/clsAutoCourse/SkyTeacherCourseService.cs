@@ -156,8 +156,12 @@ ON  S_SkyTeacher.iID=temp.iTeacherID WHERE 1=1 ";
             // is not quoted.
             if (!string.IsNullOrEmpty(objType.sSInd))
             {
-                // When sSInd is empty, {0} is left unformatted in the SQL text.
                 sSQL = string.Format(sSQL, SqlName(objType.sSInd));
+            }
+            else
+            {
+                // When sSInd is empty, {0} is dropped and S_SkyTeacher is the table itself.
+                sSQL = sSQL.Replace("{0}", "");
             }
             if (!string.IsNullOrEmpty(objType.sSkyDID))
             {
@@ -203,8 +207,12 @@ FROM S_SkyTable Group BY S_SkyTable.iTeacherID
 ON  S_SkyTeacher.iID=temp.iTeacherID WHERE 1=1 ";
             if (!string.IsNullOrEmpty(objType.sSInd))
             {
-                // The same rule applies here: only a non-empty sSInd replaces {0}.
+                // The same rule applies here: a non-empty sSInd replaces {0}, else it is dropped.
                 sSQL = string.Format(sSQL, SqlName(objType.sSInd));
+            }
+            else
+            {
+                sSQL = sSQL.Replace("{0}", "");
             }
             if (!string.IsNullOrEmpty(objType.sSkyDID))
             {

@@ -149,10 +149,10 @@ namespace School_BLL.ver3.clsBjOther
         {
             // The first branch takes the course row when it is not a VIP course (null counts as
             // 0); the second takes it when it is VIP and a matching leave record on sSkyCID and
-            // course name has sIsAgreen = 1. Both compare the course iID against Sky_Student.iID.
-            sSQL = @"SELECT * FROM Sky_Student WHERE iID in ( SELECT iID FROM  Sky_DeparmentCourse where isnull(iIsVIPSt,0) =0 and  iID ='{0}'
+            // course name has sIsAgreen = 1. Both give the students of the course's class.
+            sSQL = @"SELECT * FROM Sky_Student WHERE sSkyCID in ( SELECT sSkyCID FROM  Sky_DeparmentCourse where isnull(iIsVIPSt,0) =0 and  iID ='{0}'
                        union
-                       SELECT a.iID FROM  Sky_DeparmentCourse as a 
+                       SELECT a.sSkyCID FROM  Sky_DeparmentCourse as a 
                        inner join Sky_StudentLeaveMake as b 
                        on a.sSkyCID = b.sSkyCID and a.sSkyCName = b.sCName 
                        and iIsVIPSt =1 where a.iID ='{0}' and sIsAgreen =1)
@@ -173,10 +173,7 @@ namespace School_BLL.ver3.clsBjOther
         {
             int iReturn = 0;
 
-            sSQL = "Select  Row_Number() OVER (ORDER BY " + objType.GetType().Name +
-                   ".iID ASC) AS iRow,  " + objType.GetType().Name + ".*";
-            // The select names the runtime type of objType while the from clause is fixed to
-            // Sky_Student, so the two only line up when that type name and the table agree.
+            sSQL = "Select  Row_Number() OVER (ORDER BY Sky_Student.iID ASC) AS iRow,  Sky_Student.*";
             sSQL += " From Sky_Student  where 1=1 ";
             // As in GetCourseList, a null field is not skipped.
             if (objType.sSkyDID != "")

@@ -14,9 +14,9 @@ namespace School_BLL.ver3.clsBjOther
             int iState = 0;
             sSQL = @"Select * "
                   + @",(SELECT sCategoryName FROM dbo."+objType.GetType().Name+" m WHERE m.sCategoryCode = a.sSkyMyType and m.sCategoryName = 'S_SkyMyType') as sSkyMyTypeName "
-                  ;
+                  + @" from dbo." + objType.GetType().Name + " a ";
 
-            sSearch += @" where a.iPageOP = '1' ";
+            sSearch = @" where a.iPageOP = '1' ";
             sSQL += sSearch;
             
             iState = res.PaginationPage(sSQL, ref pPage);
@@ -51,11 +51,12 @@ namespace School_BLL.ver3.clsBjOther
                 + @"(select sCodeName from dbo.S_SkyCurriculum sc where sc.sCodeClass = a.sSkyCID) as CourseName "
                 + @"from dbo."+objType.GetType().Name+" a Left Join dbo.S_SkyTeacher b on a.sSkyTID = b.sSkyTWorkID ";
 
-            sSQL = @" where a.iSOP = '5' "
+            sSQL += @" where a.iSOP = '5' "
                 + @" and exists ( "
                 + @" select MAX(fi.sSkyOPType + fi.sSkyOPLogID) from dbo.S_SkyOPLog fi where fi.sSAdd1 = a.sUserID and sState = '0'  "
                 + @" group by sSAdd1,sSAdd2,sSAdd3,sSAdd4 ) "
                 ;
+            sSearch = "";
 
             if (objType.sSkyDID != "")
             {

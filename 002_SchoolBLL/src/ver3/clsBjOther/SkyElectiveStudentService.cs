@@ -44,6 +44,7 @@ namespace School_BLL.ver3.clsBjOther
             //条件分页SQL获得
             this.sSQL = "select {0} from " + objType.GetType().Name + " where 1=1 ";
             this.sSQL = @"";
+            this.sSearch = "";
 
             if (objType.sSkyTID != "")
             {

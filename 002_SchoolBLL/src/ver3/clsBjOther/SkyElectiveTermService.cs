@@ -28,6 +28,7 @@ namespace School_BLL.ver3.clsBjOther
                 + @"where t.orgNum in (select substring(sOraganizationNum,1,2) from dbo.S_SkyDepart where sUserID='{0}') and t.sElectiveType ='0' ";
 
             sSQL = string.Format(sSQL, SqlText(objType.sUserID));
+            sSearch = "";
 
             if (!string.IsNullOrEmpty(objType.sCourseName))
             {
@@ -88,7 +89,7 @@ namespace School_BLL.ver3.clsBjOther
 
             var log = new SkyElectiveLog();
             if (OprID == 2) {
-                
+                elective.sCState = OprID.ToString();
                 log.sElectiveMethod = "1";
                 log.sElectiveType = "0";
                 log.sSkyDepartCourseID = SkyDepartCourseID;

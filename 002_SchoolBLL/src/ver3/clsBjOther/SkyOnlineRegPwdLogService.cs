@@ -20,7 +20,8 @@ namespace School_BLL.ver3.clsBjOther
                  + @" (select top 1 sMPVariableValue  "
                  + @" from SkyMasterOnlineRegPwd where sMPVariable = 'IsOpenAndClosed') as IsOpenAndClosed, "
                  + @"(select MAX(convert(int,sORGUID)) as MaxGUID from dbo."+objType.GetType().Name+" where sORTitle = m.sORTitle and iOSPrice = m.iOSPrice and iOPrice = m.iOPrice) as MaxNumGUID "
-                 + @" from dbo." + objType.GetType().Name +" m ";
+                 + @" from dbo." + objType.GetType().Name +" m where 1=1 ";
+            sSearch = "";
 
             if (objType.sORTitle != "")
             {

@@ -22,7 +22,7 @@ namespace School_BLL.ver3.clsBjOther
             sSQL = "USE " + SessionOrCookie.UsSchoolName + " SELECT * FROM " + ((School_Entity.ISkyBasic)objType).GetType().Name + " WHERE 1=1 ";
             // No filter from objType is applied, so this lists every record in that database,
             // newest sSkyPID first.
-            sSearch += " ORDER BY sSkyPID DESC";
+            sSearch = " ORDER BY sSkyPID DESC";
 
             sSQL = sSQL + sSearch;
 
@@ -74,9 +74,10 @@ namespace School_BLL.ver3.clsBjOther
         public int GetList(S_SkyStudent objType, ref PaginationPage pPage)
         {
             int iRes = 0;
-            // This starts with AND and ORDER BY, so PaginationPage must supply the SELECT and
-            // FROM.
-            sSQL = "AND SkyFstp.iSkyFlag <> '1' AND SkyFstp.iSkyFlag <> '2' ORDER BY iID DESC ";
+            // This starts with AND, so PaginationPage must supply the SELECT and FROM; the
+            // ORDER BY comes last.
+            sSQL = "AND SkyFstp.iSkyFlag <> '1' AND SkyFstp.iSkyFlag <> '2' ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += " AND sSkyDID LIKE'%"+SqlText(objType.sSkyDID)+"%'"; 
@@ -117,7 +118,7 @@ namespace School_BLL.ver3.clsBjOther
                 // Prefix match only: with sSAdd4 = "1130", IDs starting with 1130 are kept.
                 sSearch += " AND sSkyStudentID LIKE '" + SqlText(objType.sSAdd4) + "%'";
             }
-            sSearch += "ORDER BY iID DESC ";
+            sSearch += " ORDER BY iID DESC ";
             sSQL += sSearch;
 
             iRes = res.PaginationPage(sSQL, ref pPage);

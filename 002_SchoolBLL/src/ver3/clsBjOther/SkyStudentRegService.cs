@@ -31,6 +31,7 @@ namespace School_BLL.ver3.clsBjOther
                         " join NianJi nj on  re.sINjID=nj.iNjID" +
                         " left join SkySysCode r1 on (r1.sState=re.sSState and  r1.sType='AMT006_Status' and r1.sSource='Y'   ) " +
                         " where   1=1   ";
+            sSearch = "";
 
             if (!string.IsNullOrEmpty(objType.sUserID))
             {
@@ -119,7 +120,7 @@ namespace School_BLL.ver3.clsBjOther
         {
             string sResult = "";
             #region
-            sSQL = "select top 1 sUserID from  SkyStudentReg where  1=1 and sUserID like '%" + SqlText(sClass) + "%' order by iID desc";
+            sSQL = "select top 1 sUserID from  SkyStudentReg where  1=1 and sUserID like '" + SqlText(sClass) + "[0-9][0-9]' order by iID desc";
             sResult = res.ExecuteSQLScalar(sSQL);
             if (sResult == "") { sResult = sClass + "00"; }
             else

@@ -21,7 +21,8 @@ namespace School_BLL.ver3.clsCourseWare
             int iCount = 0;
             sSQL = @"SELECT * FROM "+objType.GetType().Name+@" WHERE 1=1 ";
             
-            sSQL = @"SELECT * FROM " + @" WHERE 1=1 ";
+            sSQL = @"SELECT * FROM " + objType.GetType().Name + @" WHERE 1=1 ";
+            sSearch = "";
             // Every filter here is a substring LIKE match wrapped in %, so "12" also matches
             // "3120".
             if (objType.sUserID != "")
@@ -113,12 +114,13 @@ namespace School_BLL.ver3.clsCourseWare
             
             // GetListSum takes a SkyCourseWare rather than a SkyCourseWareDownLoad, and filters on
             // courseware fields.
-            sSQL = @"SELECT * FROM " + @"
-            LEFT JOIN(SELECT icwid,count() as iCount
-                        FROM" + @"
-                        GROUP_BY(icwid)
+            sSQL = @"SELECT * FROM " + objType.GetType().Name + @"
+            LEFT JOIN(SELECT icwid,count(*) as iCount
+                        FROM SkyCourseWareDownLoad
+                        GROUP BY icwid
                       ) as temp
-             on  =temp.icwid  WHERE 1=1  " ;
+             on " + objType.GetType().Name + @".icwid=temp.icwid  WHERE 1=1  " ;
+            sSearch = "";
 
             if (objType.sCWID != "")
             {
@@ -163,7 +165,7 @@ namespace School_BLL.ver3.clsCourseWare
             temp.icwp FROM S_SkyCourseWareDownLoad 
             
              left JOIN (SELECT icwid,
-                        count() as icwd,
+                        count(*) as icwd,
                         SUM(S_SkyTable.iscore) as icwp
                         FROM S_SkyTable
                         WHERE 1=1
@@ -173,18 +175,18 @@ namespace School_BLL.ver3.clsCourseWare
              on S_SkyCourseWareDownLoad.icwid=temp.icwid
              WHERE 1=1 
             ";
-            // Both filters match against iCWID; the sUserID value is compared with that column as
-            // well.
+            // The filters match the counted rows' user name and material id.
+            sSearch = "";
             if (objType.sUserID != "")
             {
                 sSearch += " AND " + @"
-                S_VCourseWear.iCWID LIKE '%" + SqlValue(objType.sUserID) + @"%'
+                S_SkyTable.sUserName LIKE '%" + SqlValue(objType.sUserID) + @"%'
                 ";
             }
             if (objType.sCWID != "")
             {
                 sSearch += " AND " + @"
-                S_VCourseWear.iCWID LIKE '%" + SqlValue(objType.sCWID) + @"%'";
+                S_SkyTable.icwid LIKE '%" + SqlValue(objType.sCWID) + @"%'";
             }
             // string.Format treats any brace in sSearch as a format item, so a filter value
             // containing { or } will throw a FormatException here.

@@ -27,7 +27,7 @@ namespace School_BLL.ver3.clsCourseWare
             int iResult = 0;
             //条件分页SQL获得
             this.sSQL = "select {0} from " + objType.GetType().Name + " where 1=1 ";
-            this.sSQL = @"";
+            this.sSearch = "";
 
             if (objType.sUserID != "")
             {
@@ -94,7 +94,7 @@ namespace School_BLL.ver3.clsCourseWare
             int iResult = 0;
             //条件分页SQL获得
             this.sSQL = "select {0} from " + objType.GetType().Name + " where 1=1 ";
-            this.sSQL = @"";
+            this.sSearch = "";
 
             // The probe here is a SkyCourseWare rather than a download row, so these filters apply
             // to course-material columns.

@@ -78,14 +78,14 @@ namespace School_BLL.ver3.clsCourseWare
                 string sCheckBox = string.Empty;
                 string sOpen = string.Empty;
                 string sName = string.Empty;
-                sName = this.res.UsToolsIsDBNull(row["sCWTName"]);
+                sName = System.Web.HttpUtility.JavaScriptStringEncode(this.res.UsToolsIsDBNull(row["sCWTName"]));
                 sOpen = " state:'" + "closed" + "' ";
                 sCheckBox = "checked" + this.res.UsToolsIsDBNull(row["bDefService"]);
                 if (sCheckBox == "checked")
                 {
                     sCheckBox = "";
                 }
-                sTreeNode = String.Format(ss, this.res.UsToolsIsDBNull(row["iID"]), this.res.UsToolsIsDBNull(row["sCWTName"]), sName, sCheckBox, sName, sOpen, "", "", " ");
+                sTreeNode = String.Format(ss, this.res.UsToolsIsDBNull(row["iID"]), sName, sName, sCheckBox, sName, sOpen, "", "", " ");
                 sJS += sTreeNode + sEnter;
             }
             sJS += "		]}" + sEnter + "	]}" + sEnter;
@@ -114,14 +114,14 @@ namespace School_BLL.ver3.clsCourseWare
                 string sCheckBox = string.Empty;
                 string sOpen = string.Empty;
                 string sName = string.Empty;
-                sName = this.res.UsToolsIsDBNull(row["sCWTName"]);
+                sName = System.Web.HttpUtility.JavaScriptStringEncode(this.res.UsToolsIsDBNull(row["sCWTName"]));
                 sOpen = " state:'" + "closed" + "' ";
                 sCheckBox = "checked" + this.res.UsToolsIsDBNull(row["bDefService"]);
                 if (sCheckBox == "checked")
                 {
                     sCheckBox = "";
                 }
-                sTreeNode = String.Format(ss, this.res.UsToolsIsDBNull(row["iID"]), this.res.UsToolsIsDBNull(row["sCWTName"]), sName, sCheckBox, sName, sOpen, "", "", " ");
+                sTreeNode = String.Format(ss, this.res.UsToolsIsDBNull(row["iID"]), sName, sName, sCheckBox, sName, sOpen, "", "", " ");
                 sJS += sTreeNode + sEnter;
             }
             sJS += "		]}" + sEnter + "	]}" + sEnter;

@@ -28,9 +28,10 @@ namespace School_BLL.ver3.clsExam
             int iReturn = 0;
 
             sSQL = "SELECT DDATA.*,EXAMT.sTExamName,E2.sDExamName as sBExamName FROM " + objType.GetType().Name + " DDATA";
-            sSQL = @" LEFT JOIN EXAMT ON DDATA.fgTID = EXAMT.sTID
+            sSQL += @" LEFT JOIN EXAMT ON DDATA.fgTID = EXAMT.sTID
                     LEFT JOIN SkyExamData as E2 ON E2.sDSortID = EXAMT.sBExamID
                     WHERE DDATA.iValid = 1 ";
+            sSearch = "";
 
             if (!string.IsNullOrEmpty(objType.sTID))
             {

@@ -92,7 +92,7 @@ namespace School_BLL.ver3.clsExam
             // The INNER JOIN drops departments that have no matching Sky_Class row. sFullPath
             // joins the parent department's sortString, the class name and a slash with the
             // department's own sortString.
-            sSQL = "SELECT top 99.99999999999999999 PERCENT T.id, T.classesID,T.searilNumber,T.name,T.sortString,sFullPath=T2.sortString+T1.studentClassName+'/'+T.sortString,sCardNo=ISNULL(sCardNo,'')  FROM dbo.Sky_Department AS T INNER JOIN dbo.Sky_Class AS T1 ON T.classesID=T1.id LEFT JOIN Sky_Department AS T2 ON T.searilNumber=T2.superSearilNumber WHERE 1=1";
+            sSQL = "SELECT top 99.99999999999999999 PERCENT T.id, T.classesID,T.searilNumber,T.name,T.sortString,sFullPath=T2.sortString+T1.studentClassName+'/'+T.sortString,sCardNo=ISNULL(sCardNo,'')  FROM dbo.Sky_Department AS T INNER JOIN dbo.Sky_Class AS T1 ON T.classesID=T1.id LEFT JOIN Sky_Department AS T2 ON T.superSearilNumber=T2.searilNumber WHERE 1=1";
             if (!string.IsNullOrEmpty(sCode))
             {
                 sCode = sCode.Replace("'", "''");

@@ -22,13 +22,13 @@ namespace School_BLL.ver3.clsExam
             int iCount = 0;
             sSQL = @"select *,
 			(select count(*) from S_SkyExamPaperInfo where S_SkyExamPaper.iPID = S_SkyExamPaperInfo.iPID ) as iCount
-             from S_SkyExamPaper";
+             from S_SkyExamPaper where 1=1 ";
+            sSearch = "";
             // Each filter is added only when its field is not empty; a null field is not equal to
             // "" and still passes this check.
             if (objType.sPName != "")
             {
-                // sSearch is a shared field that is only appended to, so it is never reset inside
-                // this method.
+                // sSearch is a shared field; it is reset at the start of this method.
                 sSearch += @" and S_SkyExamPaper.sPName like '%"+SqlValue(objType.sPName)+"%' ";
             }
             if (objType.sPInfo != "")

@@ -101,6 +101,8 @@ namespace School_BLL.ver3.clsExam
                 {
                     s4 = "";
                 }
+                // The name is shown as HTML inside a quoted script string.
+                s4 = System.Web.HttpUtility.JavaScriptStringEncode(System.Web.HttpUtility.HtmlEncode(s4));
 
                 // Each row is added as a tree entry in this fixed array layout. The last three
                 // placeholders are always filled with empty strings.

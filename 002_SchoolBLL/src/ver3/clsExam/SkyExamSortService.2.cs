@@ -59,7 +59,7 @@ namespace School_BLL.ver3.clsExam
             fResult += @"var zNodes1 =" + nr + "[" + nr;
             // The format places ID and PID unquoted, so they must be numeric for the script to
             // parse; the text fields are JavaScript-escaped before they go into the quotes.
-            string levItem = @"{id:{0},pId:{1},title:'{2}',Name:'{3}',name:'{4}',ClassName:'{5}',type:'{6}',url:'{7}',target:'{8}'},";
+            string levItem = @"{{id:{0},pId:{1},title:'{2}',Name:'{3}',name:'{4}',ClassName:'{5}',type:'{6}',url:'{7}',target:'{8}'}},";
 
             string r1 = "";
             for (int i = 0; i < dt1.Rows.Count; i++)
@@ -98,7 +98,7 @@ namespace School_BLL.ver3.clsExam
 
             }
             fResult += "];" + nr;
-            fResult += "<!-*************************************************************-*)  " + nr;
+            fResult += "//*************************************************************  " + nr;
 
             return fResult;
         }

@@ -41,8 +41,8 @@ namespace School_BLL.ver3.clsExam
         }
 
         /// <summary>
-        /// Each query row becomes one node literal followed by CRLF, so the output holds one line
-        /// per category.
+        /// Each query row becomes one node literal followed by a comma and CRLF, so the output holds
+        /// one line per category inside the zNodes array.
         /// </summary>
         public string GetExamSortTreeJS()
         {
@@ -55,8 +55,8 @@ namespace School_BLL.ver3.clsExam
             string a1 = "\r\n";
             s = "var setting='', zNodes=[]";
             s = s + a1;
-            s = s + "var setting='', zNodes=[]" + a1;
             s = s + "var setting = {isEdit:true, isAdd:true, isDel:true, callback:{click:onClick, change1:onChange, delete:onClickDelete, add:onClickAdd} };" + a1;
+            s = s + "zNodes = [" + a1;
             // The placeholders index into the Format arguments: {0} is ID, {1} is superID, {2} is
             // the encoded name, {3} is the wNo text put in "open", and {8} is the constant 0 put
             // in "isParent". Doubled braces print literal braces.
@@ -80,7 +80,7 @@ namespace School_BLL.ver3.clsExam
                 string strTemp0 = ssName;
                 //写数据   其他写在此处或外部都可
                 ss = string.Format(strFormat, res.UsToolsIsDBNull(dr["ID"]), res.UsToolsIsDBNull(dr["superID"]) , ssName, dbUserName, strTemp0, sOpen, "", "",0);
-                s = string.Concat(s, ss, a1);
+                s = string.Concat(s, ss, ",", a1);
             }
             s = s + "];" + a1;
             s = s + "" + a1;
@@ -130,9 +130,9 @@ namespace School_BLL.ver3.clsExam
                 }
                 string strTemp0 = ssName;
                 string strChecked = "false";
-                // Example: sList "3,12" becomes "3,12,". Row id 12 finds "12," and is checked,
-                // while row id 5 finds nothing and stays false.
-                if (sList.IndexOf(res.UsToolsIsDBNull(dr["id"]) + ",") >= 0)
+                // Example: sList "3,12" becomes "3,12,". Row id 12 finds ",12," and is checked,
+                // while row id 2 finds nothing and stays false.
+                if (("," + sList).IndexOf("," + res.UsToolsIsDBNull(dr["id"]) + ",") >= 0)
                 {
                     strChecked = "true";
                 }

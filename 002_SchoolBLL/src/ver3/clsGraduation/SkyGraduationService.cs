@@ -135,7 +135,8 @@ namespace School_BLL.ver3.clsGraduation
 					And ((DateDiff(month,a.sBTime,GetDate())>=0 And DateDiff(month,a.sETime,GetDate())>0
 					AND ((b.sSchoolType='另有'and b.sIsOutside is null and (b.sIteam is null or b.sIteam<>'另有')) or b.sSchoolType is null or b.sSchoolType<>'另有')
 					AND (b.sSchoolType<>'停学' or b.sSchoolType is null))
-					or b.sSchoolType='转学' and b.sSTime>=a.sBTime And Year(b.sRecruitDate)= Year(a.sBTime))) ";
+					or b.sSchoolType='转学' and b.sSTime>=a.sBTime And Year(b.sRecruitDate)= Year(a.sBTime)) ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += " AND a.sSkyDID='" + EscapeSql(objType.sSkyDID) + "'";
@@ -154,7 +155,7 @@ namespace School_BLL.ver3.clsGraduation
             // "全部" means all states, so it adds no filter, the same as an empty value.
             if (objType.sSState != "" && objType.sSState != "全部")
             {
-                sSearch += " AND a.sSState='" + EscapeSql(objType.sSState) + "'";
+                sSearch += " AND b.sSState='" + EscapeSql(objType.sSState) + "'";
             }
 
             // Unlike the other lists, this query has no ")t" wrapper and is ordered directly.

@@ -20,18 +20,17 @@ namespace School_BLL.ver3.clsHouse
             sSQL = @"select * from " + objType.GetType().Name + @" where 1=1";
 
 
-            sSearch += "";
+            sSearch = "";
 
             #region 各欄位的查詢條件撰寫
-            // A filter is added only when the field is not empty; null still passes this check and
-            // becomes an empty pattern.
-            if (objType.sHTName != "")
+            // A filter is added only when the field is neither null nor empty.
+            if (!string.IsNullOrEmpty(objType.sHTName))
             {
-                sSearch += " AND xxxx like'" + EscapeSql(objType.sHTName) + "%' ";
+                sSearch += " AND sHTName like'" + EscapeSql(objType.sHTName) + "%' ";
             }
-            if (objType.sHTTel != "")
+            if (!string.IsNullOrEmpty(objType.sHTTel))
             {
-                sSearch += " AND xxxx like'" + EscapeSql(objType.sHTTel) + "%' ";
+                sSearch += " AND sHTTel like'" + EscapeSql(objType.sHTTel) + "%' ";
             }
             #endregion
 

@@ -40,7 +40,8 @@ namespace School_BLL.ver3.clsHouse
         public int GetListSum(SkyHouse objType, ref PaginationPage pPage)
         {
             int iResult = 0;
-            sSQL = @"SELECT H.*,HT.sHTName FROM SkyHouse H Left Join SkyHouseType HT ON H.SHTID = HT.sHTID ";
+            sSQL = @"SELECT H.*,HT.sHTName FROM SkyHouse H Left Join SkyHouseType HT ON H.SHTID = HT.sHTID where 1=1 ";
+            sSearch = "";
             if (objType.sHName != "") { sSearch += " and H.sHName like '%" + EscapeSqlText(objType.sHName) + "%'"; }
             if (objType.sHID != "") { sSearch += " and H.sHID= '" + EscapeSqlText(objType.sHID) + "'"; }
             if (objType.sHTID != "") { sSearch += " and H.sHTID= '" + EscapeSqlText(objType.sHTID) + "'"; }
@@ -134,7 +135,7 @@ where ST.sClassID = '{0}' Order By ST.sStudentNumber";
                 DR = dt.Select("sStudentNumber = '" + EscapeSqlText(drp.Items[i].Value.ToString()) + "'");
                 if (DR.Length > 0)
                 {
-                    sStu = sStu + DR[0]["sStudentNumber"].ToString() + ",";
+                    sStu = sStu + "'" + EscapeSqlText(DR[0]["sStudentNumber"].ToString()) + "',";
 
                 }
                 else
@@ -149,12 +150,12 @@ where ST.sClassID = '{0}' Order By ST.sStudentNumber";
             if (sStu != "")
             {
                 sStu = sStu.Trim(",".ToCharArray());
-                sSQL = "update SkyHouseUse set dEntryTime = '" + DateTime.Now.ToString() + "', sHID = '" + sHID + "' where sStudentNumber in (" + sStu + ")";
+                sSQL = "update SkyHouseUse set dEntryTime = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "', sHID = '" + sHID + "' where sStudentNumber in (" + sStu + ")";
                 sSQLList.Add(sSQL);
             }
             else
             {
-                sSQL = "insert into SkyHouseUse (dEntryTime,sHID) values ('" + DateTime.Now.ToString() + "','" + sHID + "')";
+                sSQL = "insert into SkyHouseUse (dEntryTime,sHID) values ('" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + sHID + "')";
                 sSQLList.Add(sSQL);
             }
 
@@ -163,7 +164,7 @@ where ST.sClassID = '{0}' Order By ST.sStudentNumber";
             for (int i = 0; i < sNoHID.Count; i++)
             {
 
-                iBedCount = i + 1;
+                iBedCount = iCount + i + 1;
                 sSQL = sHousAdd;
                 sSQL = string.Format(sSQL, sHID, "", sNoHID[i], iBedCount.ToString());
                 sSQLList.Add(sSQL);
@@ -176,7 +177,7 @@ where ST.sClassID = '{0}' Order By ST.sStudentNumber";
             }
             else
             {
-                sResult = "學生設置成功。";
+                sResult = "學生設置失敗。";
             }
             #endregion
             return sResult;
@@ -243,7 +244,7 @@ where ST.sClassID = '{0}' Order By ST.sStudentNumber";
                 Left join SkyHouseUse HU ON ST.sStudentNumber = HU.sStudentNumber 
                 left join SkyHouse H ON ST.sStudentNumber = HU.sStudentNumber and HU.sHID = H.sHID 
                 Left Join SkyClassGroup CG On CG.sClassID=ST.sClassID 
-                Left Join SkyHouseBed BD on BD.sHID = H.sHID and BD.sStudentNumber = ST.sBedNumber  
+                Left Join SkyHouseBed BD on BD.sHID = H.sHID and BD.sStudentNumber = ST.sStudentNumber  
                 Left Join SkyGrade G on G.sGradeNumber = CG.sGradeNumber
                 where HU.sHID = '{0}'";
 

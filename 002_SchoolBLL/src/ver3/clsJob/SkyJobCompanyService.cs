@@ -19,9 +19,7 @@ namespace School_BLL.ver3.clsJob
         {
             int iResult = 0;
             sSQL = "exec SkyGetListV3 N'" + objType.GetType().Name + "',N'@pFields'";
-
-            //设置sql所需要的固定值
-            sSQL = "<%from_sql%>";
+            sSearch = "";
 
             if (objType.sCName != "")
             {

@@ -205,11 +205,9 @@ namespace School_BLL.ver3.clsJob
 
         if (objType.sSSex != "")
         {
-            // When the value is "全部" the condition uses the column sSSex; any other value is
-            // compared with sSex.
+            // The value "全部" adds no condition; any other value is compared with sSex.
             if (objType.sSSex == "全部")
             {
-                sSearch += " and SkyStudent.sSSex='" + SqlEscape(objType.sSSex) + "'";
             }
             else
             {
@@ -218,9 +216,9 @@ namespace School_BLL.ver3.clsJob
         }
         if (objType.sSState != "" && objType.sSState != "全部")
         {
-             // This condition, with its ")", goes into the subquery, and the same sState test is
-             // also placed in the outer {0} slot.
-             sSearch += " and SkyStudent.sState = '" + SqlEscape(objType.sSState) +"')";
+             // This condition goes into the subquery, and the same sState test is also placed in
+             // the outer {0} slot.
+             sSearch += " and SkyStudent.sState = '" + SqlEscape(objType.sSState) +"'";
              
             string TmpStr = "and SkyStudent.sState = '" + SqlEscape(objType.sSState) + "'";
             sSQL = string.Format(sSQL, TmpStr);

@@ -27,6 +27,7 @@ namespace School_BLL.ver3.clsReport
                     SUM(CASE iSex WHEN '1' THEN 1 ELSE 0 END) AS iMan,
                     SUM(CASE iSex WHEN '0' THEN 1 ELSE 0 END) AS iWomen
                     FROM SkyStudent WHERE iValid=TRUE ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += "AND SkyStudent.sSkyDID='" + SqlText(objType.sSkyDID) + "' ";
@@ -63,6 +64,7 @@ namespace School_BLL.ver3.clsReport
                     (CASE SkyStudent.iParental WHEN '1' THEN '父亲' ELSE '母亲' END)sPaperType,
                     SkyStudent.sPaperCode
                     FROM SkyStudent LEFT JOIN ORG ON SkyStudent.sSkyDID=ORG.sOrgID WHERE SkyStudent.iValid=TRUE ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += "AND SkyStudent.sSkyDID='" + SqlText(objType.sSkyDID) + "' ";
@@ -99,6 +101,7 @@ namespace School_BLL.ver3.clsReport
                     (CASE WHEN SkyStudent.iCountry='1' THEN '中国' WHEN SkyStudent.iCountry='0' THEN '外国' ELSE '' END)iCountry,
                     (CASE WHEN SkyStudent.iParental='1' THEN '父亲' WHEN SkyStudent.iParental='0' THEN '母亲' ELSE '' END)iParental,
                     SkyStudent.sPaperCode FROM SkyStudent LEFT JOIN ORG ON SkyStudent.sSkyDID=ORG.sOrgID WHERE SkyStudent.iValid=TRUE ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += "AND SkyStudent.sSkyDID='" + SqlText(objType.sSkyDID) + "' ";
@@ -135,6 +138,7 @@ namespace School_BLL.ver3.clsReport
                     SkyStudent.sPerPhone,SkyStudent.sHomeAddr,
                     SkyStudent.sEntryClass,
                     SkyStudent.sEntryTime,SkyStudent.sOldSName,SkyStudent.sOldSchool FROM SkyStudent LEFT JOIN ORG ON SkyStudent.sSkyDID=ORG.sOrgID WHERE SkyStudent.iValid=TRUE ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += "AND SkyStudent.sSkyDID='" + SqlText(objType.sSkyDID) + "' ";
@@ -169,6 +173,7 @@ namespace School_BLL.ver3.clsReport
                     (CASE SkyStudent.iStudySources WHEN '2' THEN '借读' ELSE '其他' END)iStudySources,
                     SkyStudent.sTemporaryaddress,
                     (CASE WHEN SkyStudent.iLoss='1' THEN '失踪' WHEN SkyStudent.iLoss='2' THEN '死亡' ELSE '' END)iLoss FROM SkyStudent LEFT JOIN ORG ON SkyStudent.sSkyDID=ORG.sOrgID WHERE SkyStudent.iValid=TRUE ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += "AND SkyStudent.sSkyDID='" + SqlText(objType.sSkyDID) + "' ";
@@ -204,6 +209,7 @@ namespace School_BLL.ver3.clsReport
                     LEFT JOIN ORG ORG2 ON SkyStudent.sSkyCID=ORG2.sOrgID
                     LEFT JOIN ORG ORG3 ON SkyStudent.sSkyDID=ORG3.sOrgID
                     WHERE SkyStudent.iValid=TRUE ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += "AND SkyStudent.sSkyDID='" + SqlText(objType.sSkyDID) + "' ";
@@ -239,6 +245,7 @@ namespace School_BLL.ver3.clsReport
                     LEFT JOIN ORG ORG2 ON SkyStudent.sSkyCID=ORG2.sOrgID
                     LEFT JOIN ORG ORG3 ON SkyStudent.sSkyDID=ORG3.sOrgID
                     WHERE SkyStudent.iValid=TRUE ";
+            sSearch = "";
  
 
             iReturn = res.PaginationPage(sSQL, ref pPage);
@@ -273,7 +280,7 @@ namespace School_BLL.ver3.clsReport
             int iReturn = 0;
             sSearch = "";
             sSQL = @"
-            SELECT ORG5.sName+ORG4.sName+ORG3.sName+ORG2.sName+ORG.sName+SkyStudent.sfulladdress as sAreaName FROM SkyStudent 
+            SELECT ORG5.sName||ORG4.sName||ORG3.sName||ORG2.sName||ORG.sName||SkyStudent.sfulladdress as sAreaName FROM SkyStudent 
             LEFT JOIN ORG ON SkyStudent.sSkyPID=ORG.sOrgID 
             LEFT JOIN ORG ORG2 ON SkyStudent.sSkyCID=ORG2.sOrgID
             LEFT JOIN ORG ORG3 ON SkyStudent.sSAdd1=ORG3.sOrgID
@@ -303,6 +310,7 @@ namespace School_BLL.ver3.clsReport
                     LEFT JOIN ORG ON t.sTDID=ORG.sOrgID 
                     LEFT JOIN tuser u ON t.sTID=u.fgTID
                     WHERE t.iValid=TRUE ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += "AND t.sTDID='" + SqlText(objType.sSkyDID) + "' ";
@@ -336,6 +344,7 @@ namespace School_BLL.ver3.clsReport
                     LEFT JOIN ORG ON t.sTDID=ORG.sOrgID 
                     LEFT JOIN ORG ORG1 ON t.fgGradeID=ORG1.sOrgID 
                     WHERE t.iZYType=1 AND t.iValid=TRUE ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += "AND t.sTDID='" + SqlText(objType.sSkyDID) + "' ";
@@ -403,11 +412,12 @@ namespace School_BLL.ver3.clsReport
                     (CASE WHEN SkyStudent.iSex='1' THEN '男' WHEN SkyStudent.iSex='0' THEN '女' ELSE 'x' END)iSex,
 SkyStudent.sbirthday,(CASE WHEN SkyStudent.iDegree is null OR SkyStudent.iDegree='' THEN '' ELSE SkyStudent.iDegree end)iDegree,
                     SkyStudent.sPaperCode,
-                    (CASE WHEN NOT(sNativeProvince IS NULL) THEN sNativeProvince ELSE '' END)||(CASE WHEN NOT(sNativeCity IS NULL) THEN '|'+sNativeCity ELSE '' END)||(CASE WHEN NOT(sNativeCounty IS NULL) THEN '|'+sNativeCounty ELSE '' END)||(CASE WHEN NOT(sNativeAddress IS NULL) THEN '|'+sNativeAddress ELSE '' END) as sAttr,
+                    (CASE WHEN NOT(sNativeProvince IS NULL) THEN sNativeProvince ELSE '' END)||(CASE WHEN NOT(sNativeCity IS NULL) THEN '|'||sNativeCity ELSE '' END)||(CASE WHEN NOT(sNativeCounty IS NULL) THEN '|'||sNativeCounty ELSE '' END)||(CASE WHEN NOT(sNativeAddress IS NULL) THEN '|'||sNativeAddress ELSE '' END) as sAttr,
                     (CASE WHEN SkyStudent.iHealth='1' THEN 'I' WHEN SkyStudent.iHealth='2' THEN 'II' WHEN SkyStudent.iHealth='3' THEN 'III' WHEN SkyStudent.iHealth='4' THEN 'IV' ELSE 'x' END)iHealth,SkyStudent.fnHeight || 'cm ' || SkyStudent.FnWeight || 'kg'  sCondition,
                     (CASE WHEN SkyStudent.iCountry='1' THEN '中国' WHEN SkyStudent.iCountry='0' THEN '外国' ELSE '' END)iCountry,
                     (CASE WHEN SkyStudent.iHaveClub='1' THEN '免学费' ELSE '否' END)iHaveClub,
 SkyStudent.sPhone FROM SkyStudent LEFT JOIN ORG ON SkyStudent.sSkyDID=ORG.sOrgID WHERE SkyStudent.iValid=TRUE ";
+            sSearch = "";
             if (!string.IsNullOrEmpty(objType.sSkyDID))
             {
                 sSearch += "AND SkyStudent.sSkyDID='" + SqlText(objType.sSkyDID) + "' ";

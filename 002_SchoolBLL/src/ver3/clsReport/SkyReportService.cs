@@ -28,7 +28,8 @@ namespace School_BLL.ver3.clsReport
         public int GetStudentListBySex(School_Entity.SkyStudent objType, ref School_Entity.PaginationPage pPage)
         {
             int iReturn = 0;
-            sSQL = "SELECT ID,sSName,sSkyID,FROM tblStudent ";
+            sSQL = "SELECT ID,sSName,sSkyID FROM tblStudent WHERE 1=1 ";
+            sSearch = "";
             // A filter is added only when the field differs from the empty string; a null field is
             // not equal to "" and still adds the clause, with the null concatenating as nothing.
             if (objType.sSkyDID != "")
@@ -59,7 +60,8 @@ namespace School_BLL.ver3.clsReport
         public int GetStudentListByAccount(School_Entity.SkyStudent objType, ref School_Entity.PaginationPage pPage)
         {
             int iReturn = 0;
-            sSQL = "SELECT ID,sSName,sSkyID,FROM tblStudent ";
+            sSQL = "SELECT ID,sSName,sSkyID FROM tblStudent WHERE 1=1 ";
+            sSearch = "";
             // Takes the same three optional ID filters and the same sSwitch condition as
             // GetStudentListBySex, so the resulting query text is identical.
             if (objType.sSkyDID != "")
@@ -87,7 +89,8 @@ namespace School_BLL.ver3.clsReport
         public int GetStudentListBy3C(SkyStudent objType, ref PaginationPage pPage)
         {
             int iReturn = 0;
-            sSQL = "SELECT ID,sSName,sSkyID,FROM tblStudent ";
+            sSQL = "SELECT ID,sSName,sSkyID FROM tblStudent WHERE 1=1 ";
+            sSearch = "";
             // Builds the same filters as the methods above; only the method name and summary
             // differ.
             if (objType.sSkyDID != "")
@@ -115,7 +118,8 @@ namespace School_BLL.ver3.clsReport
         public int GetStudentListByEntryWay(School_Entity.SkyStudent objType, ref School_Entity.PaginationPage pPage)
         {
             int iReturn = 0;
-            sSQL = "SELECT ID,sSName,sSkyID,FROM tblStudent ";
+            sSQL = "SELECT ID,sSName,sSkyID FROM tblStudent WHERE 1=1 ";
+            sSearch = "";
             // Same filter sequence: each non-empty ID adds an equality clause, then sSwitch='1' is
             // appended.
             if (objType.sSkyDID != "")
@@ -143,7 +147,8 @@ namespace School_BLL.ver3.clsReport
         public int GetStudentListByState(School_Entity.SkyStudent objType, ref School_Entity.PaginationPage pPage)
         {
             int iReturn = 0;
-            sSQL = "SELECT ID,sSName,sSkyID,FROM tblStudent ";
+            sSQL = "SELECT ID,sSName,sSkyID FROM tblStudent WHERE 1=1 ";
+            sSearch = "";
             // Same filter sequence as the other list methods; the order of the clauses does not
             // change the rows they select.
             if (objType.sSkyDID != "")
@@ -171,7 +176,8 @@ namespace School_BLL.ver3.clsReport
         public int GetStudentListByAge(School_Entity.SkyStudent objType, ref School_Entity.PaginationPage pPage)
         {
             int iReturn = 0;
-            sSQL = "SELECT ID,sSName,sSkyID,FROM tblStudent ";
+            sSQL = "SELECT ID,sSName,sSkyID FROM tblStudent WHERE 1=1 ";
+            sSearch = "";
             // Same filter sequence as the other list methods; no age condition is built here.
             if (objType.sSkyDID != "")
             {
@@ -241,12 +247,17 @@ namespace School_BLL.ver3.clsReport
                 // When an address value is given, restricts the 市 branch to students with that
                 // sSAdd1 and adds a UNION branch producing 县 rows for the same students. The value
                 // is quoted through SqlText in both places.
-                sSearch += "  WHERE sSAdd1='" + SqlText(objType.sSAdd1) + "' union select '县' as fromat,'[SCounty] ,count(*) as rowCount' as fromtable ,'县' as tofromat ,'县' as range,'fAreaCounty' as tablename , 'fACID' as filedname from tblStudent" + "  WHERE sSAdd1='" + SqlText(objType.sSAdd1) + "'" + " as Area where Area.range in('市','区') ";
+                sSearch += "  WHERE sSAdd1='" + SqlText(objType.sSAdd1) + "' union select '县' as fromat,'[SCounty] ,count(*) as rowCount' as fromtable ,'县' as tofromat ,'县' as range,'fAreaCounty' as tablename , 'fACID' as filedname from tblStudent" + "  WHERE sSAdd1='" + SqlText(objType.sSAdd1) + "'";
             }
 
             // Only the format string is parsed for placeholders, so braces inside the user's
             // sSAdd1 are inserted literally.
             sSQL = string.Format(sSQL, sSearch);
+            if (objType.sSAdd1 != "")
+            {
+                // The outer filter follows the derived table's alias.
+                sSQL += " where Area.range in('市','区') ";
+            }
             pPage.sSQL = sSQL;
             iReturn = res.PaginationPage(sSQL, ref pPage);
 
@@ -259,13 +270,13 @@ namespace School_BLL.ver3.clsReport
 
             // Selects every column of fAreaprofessional and adds two empty text columns,
             // studentList and studentCount, which this query does not fill.
-            sSQL = "SELECT ID,*,'' as studentList,'' as studentCount FROM fAreaprofessional";
+            sSQL = "SELECT ID,*,'' as studentList,'' as studentCount FROM fAreaprofessional where 1=1 ";
+            sSearch = "";
 
             if (objType.sSkyDID != "")
             {
-                // The where keyword appears only in this clause. The later clauses begin with and,
-                // so they rely on sSkyDID having added it.
-                sSearch += " where sSkyDID='" + SqlText(objType.sSkyDID) + "'";
+                // Every clause begins with and, after the where 1=1 above.
+                sSearch += " and sSkyDID='" + SqlText(objType.sSkyDID) + "'";
             }
             if (objType.sUserName != "")
             {
@@ -293,7 +304,8 @@ namespace School_BLL.ver3.clsReport
         public int GetStudentListBySZhengzhi(School_Entity.SkyStudent objType, ref School_Entity.PaginationPage pPage)
         {
             int iReturn = 0;
-            sSQL = "SELECT ID,sSName,sSkyID,FROM tblStudent ";
+            sSQL = "SELECT ID,sSName,sSkyID FROM tblStudent WHERE 1=1 ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += " AND sSkyDID='" + SqlText(objType.sSkyDID) + "'";
@@ -319,7 +331,8 @@ namespace School_BLL.ver3.clsReport
         public int GetStudentListByStudentInType(School_Entity.SkyStudent objType, ref School_Entity.PaginationPage pPage)
         {
             int iReturn = 0;
-            sSQL = "SELECT ID,sSName,sSkyID,FROM tblStudent ";
+            sSQL = "SELECT ID,sSName,sSkyID FROM tblStudent WHERE 1=1 ";
+            sSearch = "";
             if (objType.sSkyDID != "")
             {
                 sSearch += " AND sSkyDID='" + SqlText(objType.sSkyDID) + "'";

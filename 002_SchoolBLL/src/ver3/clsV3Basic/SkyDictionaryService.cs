@@ -17,16 +17,17 @@ namespace School_BLL.ver3.clsV3Basic
             int iRet = 0;
             sSQL = "SELECT [sDID],[sDType],[sDTypeName],[cnt],'' AS S_CNT,'' AS S_INT,'' AS S_ROW,'' AS S_RowID,[sUpdateDate],[sUpdateTime],[sIP] "
                 + "From [" + objType.GetType().Name + "] ";
-            sSQL = "WHERE [sUserID]='' ";
-            sSQL = "AND sDID in (select min(sDID) from S_SkyDictionary group by sDType);";
+            sSQL += "WHERE [sUserID]='' ";
+            sSQL += "AND sDID in (select min(sDID) from S_SkyDictionary group by sDType) ";
+            sSearch = "";
             if (!string.IsNullOrEmpty(objType.sDType))
-                sSearch += "AND sDType='" + SqlEscape(objType.sDType) + "';";
+                sSearch += "AND sDType='" + SqlEscape(objType.sDType) + "' ";
 
             if (!string.IsNullOrEmpty(objType.sDTypeName))
-                sSearch += "AND sDTypeName like '%" + SqlEscape(objType.sDTypeName) + "%';";
+                sSearch += "AND sDTypeName like '%" + SqlEscape(objType.sDTypeName) + "%' ";
 
 
-            sSearch += " ORDER BY cnt;";
+            sSearch += " ORDER BY cnt";
             sSQL += sSearch;
             pPage.sSQL = sSQL;
             iRet = res.PaginationPage(sSQL, ref pPage);
@@ -37,15 +38,16 @@ namespace School_BLL.ver3.clsV3Basic
             int iRet = 0;
             sSQL = "SELECT [sDID],[sDType],[sDTypeName],[cnt],'' AS S_CNT,'' AS S_INT,'' AS S_ROW,'' AS S_RowID,[sUpdateDate],[sUpdateTime],[sIP] "
                 + "From [" + objType.GetType().Name + "] ";
-            sSQL = "WHERE [sUserID]='' ";
+            sSQL += "WHERE [sUserID]='' ";
+            sSearch = "";
             if(!string.IsNullOrEmpty(objType.sDType))
-                sSearch += "AND sDType='" + SqlEscape(objType.sDType) + "';";
+                sSearch += "AND sDType='" + SqlEscape(objType.sDType) + "' ";
             
             if (!string.IsNullOrEmpty(objType.sDTypeName))
-                sSearch += "AND sDTypeName like '%" + SqlEscape(objType.sDTypeName) + "%';";
+                sSearch += "AND sDTypeName like '%" + SqlEscape(objType.sDTypeName) + "%' ";
 
 
-            sSearch += " ORDER BY cnt;";
+            sSearch += " ORDER BY cnt";
             sSQL += sSearch;
             pPage.sSQL = sSQL;
             iRet = res.PaginationPage(sSQL, ref pPage);
@@ -80,8 +82,8 @@ namespace School_BLL.ver3.clsV3Basic
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 strInHTML = string.Format(strTemp,
-                    dt.Rows[i]["sDType"].ToString(),
-                    dt.Rows[i]["sDTypeName"].ToString());
+                    System.Web.HttpUtility.HtmlEncode(dt.Rows[i]["sDType"].ToString()),
+                    System.Web.HttpUtility.HtmlEncode(dt.Rows[i]["sDTypeName"].ToString()));
                 str = str + strInHTML + "\n";
             }
             return str;

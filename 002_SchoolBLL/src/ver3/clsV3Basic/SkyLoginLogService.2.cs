@@ -24,9 +24,7 @@ namespace School_BLL.ver3.clsV3Basic
             int TmpSR = 0;
 
             sSQL = "SELECT  * from " + objType.GetType().Name + " where 1=1 ";
-            // This assignment replaces the one above, so the query always reads V_SkyClass and the
-            // entity's type name is never used.
-            sSQL = @"SELECT  * from V_SkyClass where 1=1";
+            sSearch = "";
 
             if (objType.sRoleType != null && objType.sRoleType != "")
             {

@@ -21,8 +21,9 @@ namespace School_BLL.ver3.clsV3Basic
             int o = 0;
             sSQL = @"
 SELECT {Service1}.* FROM {Service2} AS {Service1} ".Replace("{Service1}", DbTools.Tbfirst).Replace("{Service2}", this.GetType().Name);
-            sSQL = @" 
+            sSQL += @" 
 WHERE 1 = 1 ";
+            sSearch = "";
             // IsNullOrEmpty means both null and empty filter fields are left out of the query.
             if (!string.IsNullOrEmpty(objType.sRoleType))
             {

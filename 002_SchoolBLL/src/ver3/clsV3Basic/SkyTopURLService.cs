@@ -16,15 +16,16 @@ namespace School_BLL.ver3.clsV3Basic
             int iRet = 0;
             sSQL = "SELECT [sTUID],[sKTID],[sTUName],[sTUImageURL],[sTUAddr],[sPID],[sDID] "
                 + "From [" + objType.GetType().Name + "] ";
-            sSQL = "WHERE [sUserID]='' ";
+            sSQL += "WHERE [sUserID]='' ";
+            sSearch = "";
             if (objType.sTUName != "")
-                sSearch += "AND sTUName like '%" + SqlEscape(objType.sTUName) + "';";
+                sSearch += "AND sTUName like '%" + SqlEscape(objType.sTUName) + "%' ";
 
             if (objType.sTUAddr != "")
-                sSearch += "AND sTUAddr like '%" + SqlEscape(objType.sTUAddr) + "';";
+                sSearch += "AND sTUAddr like '%" + SqlEscape(objType.sTUAddr) + "%' ";
 
 
-            sSearch += " ORDER BY cnt;";
+            sSearch += " ORDER BY cnt";
             sSQL += sSearch;
             pPage.sSQL = sSQL;
             iRet = res.PaginationPage(sSQL, ref pPage);
@@ -75,8 +76,8 @@ namespace School_BLL.ver3.clsV3Basic
             {
                 strHTML = string.Format(strTR,
                     res.UsToolsIsDBNull(dt.Rows[i]["sTUID"]),
-                    res.UsToolsIsDBNull(dt.Rows[i]["sTUAddr"]),
-                    res.UsToolsIsDBNull(dt.Rows[i]["sTUImageURL"]),
+                    System.Web.HttpUtility.HtmlEncode(res.UsToolsIsDBNull(dt.Rows[i]["sTUAddr"])),
+                    System.Web.HttpUtility.HtmlEncode(res.UsToolsIsDBNull(dt.Rows[i]["sTUImageURL"])),
                     res.UsToolsIsDBNull(dt.Rows[i]["sTUName"]));
                 strPHTML += strHTML;
             }
