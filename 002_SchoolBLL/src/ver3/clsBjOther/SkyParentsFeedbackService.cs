@@ -21,6 +21,7 @@ namespace School_BLL.ver3.clsBjOther
                  + @"as sPFStudentState from dbo."+objType.GetType().Name+" m ";
 
             sSQL += @" where 1 = 1 ";
+            sSearch = "";
 
             if (objType.sPFName != "")
             {

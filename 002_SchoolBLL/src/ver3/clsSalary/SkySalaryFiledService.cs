@@ -89,7 +89,7 @@ namespace School_BLL.ver3.clsSalary
         {
             int iReturn = 0;
             string sCheck = "";
-            sSQL = @"SELECT ID FROM sysobjects where id=object_id(N'dbo." + SqlText(entity.sSTableName) + @"') AND OBJECTPROPERTY(id, N'IsUserTable') = 1 AND name='" + SqlText(entity.sSFiledName) + @"'";
+            sSQL = @"SELECT ID FROM syscolumns where id=object_id(N'dbo." + SqlText(entity.sSTableName) + @"') AND OBJECTPROPERTY(id, N'IsUserTable') = 1 AND name='" + SqlText(entity.sSFiledName) + @"'";
             sCheck = res.ExecuteSQLScalar01(sSQL);
             // An empty scalar result means the check found nothing, so the definition row is
             // inserted. Any other result returns 1 and changes nothing.
@@ -139,7 +139,8 @@ namespace School_BLL.ver3.clsSalary
                 {
                     if (iReturn == 0)
                     {
-                        sSQL = @"ALTER TABLE [" + SqlName(entity.sSTableName) + @"] DROP COLUMN [" + SqlName(sOFiledName) + @"],COLUMN [" + SqlName(entity.sSFiledName) + @"] [varchar](50) NULL";
+                        // The column is renamed, so its data stays.
+                        sSQL = @"EXEC sp_rename N'" + SqlText(SqlName(entity.sSTableName) + "." + SqlName(sOFiledName)) + @"', N'" + SqlText(SqlName(entity.sSFiledName)) + @"', N'COLUMN'";
                         res.ExecuteSQL(sSQL);
                     }
                 }

@@ -30,8 +30,9 @@ namespace School_BLL.ver3.clsSalary
             sSQL = @"
 SELECT {Service1}. *, sysLog.sUserName AS sCreateUserName FROM {Service2} AS {Service1}
 LEFT JOIN sys_User AS sysLog ON {Service1}.sCreateUserID = sysLog.iID ".Replace("{Service1}", DbTools.Tbfirst).Replace("{Service2}", this.GetType().Name);
-            sSQL = @" 
+            sSQL += @" 
 WHERE 1 = 1 ";
+            sSearch = "";
             if (objType.sImpInfo != "")
             {
                 sSearch += @" AND " + DbTools.Tbfirst + @".sImpInfo = @sImpInfo ";
@@ -96,7 +97,7 @@ SELECT tbf.*, cod.iID AS 'iIDCode_Details'
     LEFT JOIN Config_ImportTbFiled AS filed ON tbf.iId = filed.iIDTableConfig
     LEFT JOIN Code_Details AS cod ON filed.sFiledName = cod.sValue AND cod.iIDMsterCode = 1214
     WHERE 1 = 1
-    ORDER BY Code_Details.iSortNumber
+    ORDER BY cod.iSortNumber
     ";
             res.ExecuteSQL(sSQL, ref dt);
             return dt;

@@ -46,29 +46,29 @@ SELECT FORMAT({Service1}.dTime, 'yyyy 年') AS sYear,
 
 WHERE 1 = 1";
 
-            sSQL = getTableSQL(objType.iID, true);
+            sSQL = getTableSQL(objType.iID, true) + " WHERE 1 = 1 ";
+            sSearch = "";
             // Year and month are matched by formatting dTime as text, so s年 must be four digits
-            // and s月 two; month "03" matches and "3" does not. Only "" is skipped, so a null field
-            // still adds its condition.
-            if (objType.s年 != "")
+            // and s月 two; month "03" matches and "3" does not. Null and empty fields are skipped.
+            if (!string.IsNullOrEmpty(objType.s年))
             {
                 sSearch += @" AND FORMAT({Service1}.dTime, 'yyyy') = @s年 ";
             }
-            if (objType.s月 != "")
+            if (!string.IsNullOrEmpty(objType.s月))
             {
                 sSearch += @" AND FORMAT({Service1}.dTime, 'MM') = @s月 ";
             }
-            if (objType.s用户编号 != "")
+            if (!string.IsNullOrEmpty(objType.s用户编号))
             {
                 sSearch += @" AND {Service1}.s用户编号 = @s用户编号 ";
             }
-            if (objType.s姓名 != "")
+            if (!string.IsNullOrEmpty(objType.s姓名))
             {
                 sSearch += @" AND {Service1}.s姓名 = @s姓名 ";
             }
             // Rows are sorted by dTime, oldest first.
             sSearch += @" ORDER BY dTime ";
-            sSQL += sSearch;
+            sSQL += sSearch.Replace("{Service1}", DbTools.Tbfirst);
 
             o = res.PaginationPage(sSQL, ref pPage);
             return o;
@@ -102,7 +102,7 @@ WHERE 1 = 1";
         public string getTableSQL(string sTName, bool B)
         {
             // Lists every sFiledName the template returns, joined by a comma and a line break. For
-            // example, s姓名 and s工资 give "SELECT s姓名,\r\ns工资 FROM [Salary_Teacher] ", and the
+            // example, s姓名 and s工资 give "SELECT s姓名,\r\ns工资 FROM [Salary_Teacher] AS " plus the DbTools.Tbfirst alias, and the
             // trailing space lets callers append a WHERE clause directly. Field names are inserted
             // as they are, without quoting. The local sSQL hides the inherited member, so the
             // inherited sSQL is left as getTableStructure set it.
@@ -116,7 +116,7 @@ WHERE 1 = 1";
             // Trim removes separator characters from both ends, so the last ",\r\n" goes. With no
             // template rows the list is empty and the text reads "SELECT  FROM ...".
             sSQL = sSQL.Trim(",\r\n".ToCharArray());
-            sSQl = @"SELECT " + sSQL  + @" FROM " + QuoteTableName(sTName) + " ";
+            sSQl = @"SELECT " + sSQL  + @" FROM " + QuoteTableName(sTName) + " AS " + DbTools.Tbfirst + " ";
             return sSQl;
         }
         /// <summary>
@@ -126,7 +126,8 @@ WHERE 1 = 1";
         /// <returns></returns>
         public DataTable getTableStructure(string sTName,bool isList)
         {
-            // With isList true, returns every column of the template table plus sCName. With
+            // With isList true, returns every column of the template table plus sCName and
+            // sFiledName. With
             // false, returns only iId, sFiledName, sCName and iIDTableConfig from the field
             // configuration. Both forms join on tbf.sRecordState = iIDTableConfig and sort by
             // sFiledName, so getTableSQL lists columns in field-name order.
@@ -135,7 +136,7 @@ WHERE 1 = 1";
             if (isList)
             {
                 sSQL = @"
-SELECT tbf.*, ImpTf.sCName       
+SELECT tbf.*, ImpTf.sCName, ImpTf.sFiledName
     FROM " + sTName + @"  AS tbf 
     LEFT JOIN Config_ImportTbFiled AS ImpTf ON tbf.sRecordState= ImpTf.iIDTableConfig
     
@@ -233,7 +234,8 @@ SELECT FORMAT({Service1}.dTime, 'yyyy 年') AS sYear,
 
 WHERE 1 = 1";
 
-            sSQL = getTableSQL(objType.iID, true);
+            sSQL = getTableSQL(objType.iID, true) + " WHERE 1 = 1 ";
+            sSearch = "";
             // Unlike the two-argument overload, year and month are compared with the stored s年 and
             // s月 columns rather than a formatted dTime. IsNullOrEmpty skips both null and empty
             // fields.
@@ -259,7 +261,7 @@ WHERE 1 = 1";
             }
             // Rows are sorted by s用户编号.
             sSearch += @" ORDER BY s用户编号 ";
-            sSQL += sSearch;
+            sSQL += sSearch.Replace("{Service1}", DbTools.Tbfirst);
 
 
             // The finished SQL is kept on the page object alongside the paging result.

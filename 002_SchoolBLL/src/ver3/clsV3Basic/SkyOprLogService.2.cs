@@ -27,13 +27,13 @@ namespace School_BLL.ver3.clsV3Basic
             if(!string.IsNullOrEmpty(objType.sLFID) && objType.sLFID!= "0") sSearch+=@" AND sLFID like '%"+objType.sLFID.Replace("'", "''")+"%'";
             if(!string.IsNullOrEmpty(objType.sLType) && objType.sLType!= "0") sSearch+=@" AND sLType = '"+objType.sLType.Replace("'", "''")+"'";
             // With the SQL setting, the date is compared exactly, time included. Otherwise only
-            // the yyyy/mm/dd part is compared.
+            // the year-month-day part is compared, in the other database's own date format.
             if(DbTools.DbType=="SQL")
             {
                 if(!string.IsNullOrEmpty(objType.dCreateDate)) sSearch+=@" AND dCreateDate = '"+objType.dCreateDate.Replace("'", "''")+"'";
                 if(!string.IsNullOrEmpty(objType.iID)) sSearch+=@" AND iID = '"+objType.iID.Replace("'", "''")+"' ";
             }else{
-                if(!string.IsNullOrEmpty(objType.dCreateDate)) sSearch+=@" AND CONVERT(varchar(12) , dCreateDate, 111 ) = CONVERT(varchar(12) , '"+objType.dCreateDate.Replace("'", "''")+@"', 111 ) ";
+                if(!string.IsNullOrEmpty(objType.dCreateDate)) sSearch+=@" AND DATE_FORMAT(dCreateDate, '%Y-%m-%d') = DATE_FORMAT('"+objType.dCreateDate.Replace("'", "''")+@"', '%Y-%m-%d') ";
                 if(!string.IsNullOrEmpty(objType.iID)) sSearch+=@" AND iID = '"+objType.iID.Replace("'", "''")+"' ";
             }
             // Only rows with iStatus = 1 are listed, newest first.

@@ -486,14 +486,13 @@ namespace School_BLL.ver3.clsV3Basic
             string tmpString = "";
 
             tmpString = "<Worksheet ss:Name=\"@1@\">"; // 主循環-Sheet
-            // Opens the sheet by formatting _onesheetXML with the sheet name as {0} and iPage as
-            // {1}.
-            sItem = "" + _onesheetXML;
+            // Opens the sheet and its table, with the sheet name as {0}.
+            sItem = "<Worksheet ss:Name=\"{0}\"><Table>" + _onesheetXML;
             sItem = string.Format(sItem,sName,iPage.ToString());
 
             sResult = sItem;
 
-            tmpString = "<Column ss:AutoFitWidth=\"0\" ss:Width=\"@4@\" />"; // 欄寬
+            tmpString = "<Column ss:AutoFitWidth=\"0\" ss:Width=\"{0}\" />"; // 欄寬
             // 開始放表頭資料
             int iwidth = 0,
             iMwidth = 0;
@@ -539,7 +538,7 @@ namespace School_BLL.ver3.clsV3Basic
             sResult += sItem;
             // XXXXXXXXXXXXXXXXXXXXXXXXX
 
-            tmpString = "<Row ss:AutoFitHeight=\"0\">";
+            tmpString = "<Row ss:AutoFitHeight=\"0\" ss:Height=\"{0}\"><Cell ss:MergeAcross=\"{1}\"><Data ss:Type=\"String\">{2}</Data></Cell></Row>";
             tmpString += _onesheetXML;
             string sTitle = PCOne.sPContentTitle;
             // Title text from the configuration, with $MR$ tokens such as the print date filled in
@@ -551,7 +550,7 @@ namespace School_BLL.ver3.clsV3Basic
             sResult += sItem;
             // XXXXXXXXXXXXXXXXXXXXXXXXX
 
-            tmpString = "<Row ss:AutoFitHeight=\"0\">";
+            tmpString = "<Row ss:AutoFitHeight=\"0\" ss:Height=\"{0}\"><Cell ss:MergeAcross=\"{1}\"><Data ss:Type=\"String\">{2}</Data></Cell></Row>";
             tmpString += _onesheetXML;
             sTitle = PCOne.sPContentATitle;
             sTitle = GetReplaceModelString(sTitle);
@@ -566,9 +565,9 @@ namespace School_BLL.ver3.clsV3Basic
             tmpString = "<Row ss:AutoFitHeight=\"0\">";
             // The header row starts with a cell spanning iPHTableTitle extra columns and one extra
             // row down in style m68; one cell per shown column follows.
-            sItem = string.Format(
+            sItem = tmpString + string.Format(
                 "<Cell ss:MergeAcross=\"{0}\" "
-                + "ss:MergeDown=\"1\" ss:StyleID=\"m68\">" + _onesheetXML,
+                + "ss:MergeDown=\"1\" ss:StyleID=\"m68\"/>" + _onesheetXML,
                 PCOne.iPHTableTitle
                 );
             // Border styles: m112 on the first column, m122 on the last and m102 between. With a
@@ -614,8 +613,8 @@ namespace School_BLL.ver3.clsV3Basic
 
             for (int i = 0; i < iCountR; i++)
             {
-                sItem =string.Format(
-                   "<Cell ss:MergeAcross=\"{0}\" " + "ss:MergeDown=\"1\" ss:StyleID=\"m102\">" + _onesheetXML
+                sItem = tmpString + string.Format(
+                   "<Cell ss:MergeAcross=\"{0}\" " + "ss:MergeDown=\"1\" ss:StyleID=\"m102\"/>" + _onesheetXML
                     , PCOne.iPHTableItem);
                 for (i2 = 0; i2 < arrayColumnShow.Length; i2++)
                 {
@@ -662,7 +661,7 @@ namespace School_BLL.ver3.clsV3Basic
             }
             // XXXXXXXXXXXXXXXXXXXXXXXXX
             //---含跨欄
-            tmpString = "<Row ss:AutoFitHeight=\"0\">" + _onesheetXML;
+            tmpString = "<Row ss:AutoFitHeight=\"0\" ss:Height=\"{0}\"><Cell ss:MergeAcross=\"{1}\"><Data ss:Type=\"String\">{2}</Data></Cell></Row>" + _onesheetXML;
             // The note row is written only when sPContentNote has text, with the same argument
             // pattern as the title rows and height iPHNote.
             if (!String.IsNullOrEmpty(PCOne.sPContentNote)) {
@@ -885,7 +884,8 @@ namespace School_BLL.ver3.clsV3Basic
                     + " xmlns:o=\"urn:schemas-microsoft-com:office:office\""
                     + " xmlns:x=\"urn:schemas-microsoft-com:office:excel\""
                     + " xmlns:ss=\"urn:schemas-microsoft-com:"
-                    + "office:spreadsheet\" xmlns:html=\"http://www.w3.org/TR/REC-html40\">"
+                    + "office:spreadsheet\" xmlns:html=\"http://www.w3.org/TR/REC-html40\""
+                    + " xmlns:dt=\"uuid:C2F41010-65B3-11d1-A29F-00AA00C14882\">"
                     + "<DocumentProperties xmlns=\"urn:schemas-microsoft-com:office:office\">"
                     + "<Author>author@school.example</Author>"
                     + "<LastAuthor>author@school.example</LastAuthor>"

@@ -16,15 +16,16 @@ namespace School_BLL.ver3.clsWork
             int iRet = 0;
             sSQL = "SELECT [sWID],[sWName],[sSkyDepartCourseID],[S_DepartName],[S_Phone],[cnt] "
                 + "From [" + objType.GetType().Name + "] ";
-            sSQL = "WHERE [sUserID]='' ";
+            sSQL += "WHERE [sUserID]='' ";
+            sSearch = "";
 
             if (objType.sWName != "")
-                sSearch += "AND sWName='" + SqlEscape(objType.sWName) + "';";
+                sSearch += "AND sWName='" + SqlEscape(objType.sWName) + "' ";
 
             if (objType.sSkyDepartCourseID != "")
-                sSearch += "AND sSkyDepartCourseID='" + SqlEscape(objType.sSkyDepartCourseID) + "';";
+                sSearch += "AND sSkyDepartCourseID='" + SqlEscape(objType.sSkyDepartCourseID) + "' ";
 
-            sSearch += " ORDER BY cnt;";
+            sSearch += " ORDER BY cnt";
             sSQL += sSearch;
             pPage.sSQL = sSQL;
             iRet = res.PaginationPage(sSQL, ref pPage);
@@ -51,24 +52,25 @@ namespace School_BLL.ver3.clsWork
             int iRet = 0;
             sSQL = "SELECT [sSCID],[sSkyYear],[sSkyTerm],[sSkyClass],[sSkyTeacher],[sSkyDepartCourse],[sSkyCourseTime],[cnt] "
                 + "From [" + objType.GetType().Name + "] ";
-            sSQL = "WHERE [sUserID]<>'' ";
+            sSQL += "WHERE [sUserID]<>'' ";
+            sSearch = "";
 
             if (objType.sSkyTID != "")
-                sSearch += "AND sSkyTID='" + SqlEscape(objType.sSkyTID) + "';";
+                sSearch += "AND sSkyTID='" + SqlEscape(objType.sSkyTID) + "' ";
 
             if (objType.sSkyDID != "")
-                sSearch += "AND sSkyDID='" + SqlEscape(objType.sSkyDID) + "';";
+                sSearch += "AND sSkyDID='" + SqlEscape(objType.sSkyDID) + "' ";
 
             if (objType.sSkyPID != "")
-                sSearch += "AND sSkyPID='" + SqlEscape(objType.sSkyPID) + "';";
+                sSearch += "AND sSkyPID='" + SqlEscape(objType.sSkyPID) + "' ";
 
             if (objType.sSkyCID != "")
-                sSearch += "AND sSkyCID='" + SqlEscape(objType.sSkyCID) + "';";
+                sSearch += "AND sSkyCID='" + SqlEscape(objType.sSkyCID) + "' ";
 
             if (!string.IsNullOrEmpty(objType.sUserID))
-                sSearch += "AND sUserID='" + SqlEscape(objType.sUserID) + "';";
+                sSearch += "AND sUserID='" + SqlEscape(objType.sUserID) + "' ";
 
-            sSearch += " ORDER BY cnt;";
+            sSearch += " ORDER BY cnt";
             sSQL += sSearch;
             pPage.sSQL = sSQL;
             iRet = res.PaginationPage(sSQL, ref pPage);
@@ -79,21 +81,22 @@ namespace School_BLL.ver3.clsWork
             int iRet = 0;
             sSQL = "SELECT [sSCID],[sSkyYear],[sSkyTerm],[sSkyClass],[sSkyTeacher],[sSkyDepartCourse],[sSkyCourseTime],[cnt] "
                 + "From [" + objType.GetType().Name + "] ";
-            sSQL = "WHERE [sUserID]='' ";
+            sSQL += "WHERE [sUserID]<>'' ";
+            sSearch = "";
 
             if (objType.sSkyTID != "")
-                sSearch += "AND sSkyTID='" + SqlEscape(objType.sSkyTID) + "';";
+                sSearch += "AND sSkyTID='" + SqlEscape(objType.sSkyTID) + "' ";
 
             if (objType.sSkyDID != "")
-                sSearch += "AND sSkyDID='" + SqlEscape(objType.sSkyDID) + "';";
+                sSearch += "AND sSkyDID='" + SqlEscape(objType.sSkyDID) + "' ";
 
             if (objType.sSkyPID != "")
-                sSearch += "AND sSkyPID='" + SqlEscape(objType.sSkyPID) + "';";
+                sSearch += "AND sSkyPID='" + SqlEscape(objType.sSkyPID) + "' ";
 
             if (objType.sSkyCID != "")
-                sSearch += "AND sSkyCID='" + SqlEscape(objType.sSkyCID) + "';";
+                sSearch += "AND sSkyCID='" + SqlEscape(objType.sSkyCID) + "' ";
 
-            sSearch += " ORDER BY cnt;";
+            sSearch += " ORDER BY cnt";
             sSQL += sSearch;
             pPage.sSQL = sSQL;
             iRet = res.PaginationPage(sSQL, ref pPage);

@@ -11,12 +11,11 @@ namespace School_BLL.ver3.clsWork
         public int GetList(SkyWorkView objType, ref PaginationPage pPage)
         {
             int iAll = 0;
-            // The table name is "Sky" plus the runtime type name, so a subclass of SkyWorkView is
-            // read from a different table.
-            sSQL = "Select * from Sky"+objType.GetType().Name + " where 1=1";
-            // The shared search text is appended after "where 1=1" so each added condition can
-            // start with AND.
-            sSearch += " ";
+            // The table name is the runtime type name, so a subclass of SkyWorkView is read from a
+            // different table.
+            sSQL = "Select * from "+objType.GetType().Name + " where 1=1";
+            // The search text is set after "where 1=1" so each added condition can start with AND.
+            sSearch = " ";
 
             sSQL += sSearch;
             // The query fills pPage and returns the total row count.
