@@ -24,13 +24,13 @@ namespace School_BLL.ver3
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetList(SkyOprLog objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iReturn = 0;
 
             sSQL = @"select * from SkyOprLog ";
 
 
-            // sSearch is appended to and never reset, so text added by earlier calls on this
-            // instance stays in later queries.
+            // sSearch is reset at the start of each call, so no text from earlier calls stays.
             sSearch += "";
 
 

@@ -13,6 +13,7 @@ namespace School_BLL.ver3.clsAutoCourse
     {
         public int GetList(SkyAutoCourse objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iReturn = 0;
             sSQL = "select * from (select row_number() over (order by SkyAutoCourse.iID) as rownunber,";
             sSQL += objType.GetType().Name + ".* from " + objType.GetType().Name + ") as A ";

@@ -91,6 +91,7 @@ namespace School_BLL.ver3.clsAutoCourse
 
         public int GetList(School_Entity.S_SkyStudent objType, ref School_Entity.PaginationPage pPage)
         {
+            sSearch = "";
             int Res = 0;
 
             sSQL = "select *,b.sClassID,c.sCourseName from " + objType.GetType().Name + " a left join SkyClassCourseWeek b on (a.sSkyDID=b.sSkyDepartCourseID and a.sSkyCID='3') left join SkyCourse c on (b.sCourseID=c.sSkyCID and c.iEnabled='1' ) ";

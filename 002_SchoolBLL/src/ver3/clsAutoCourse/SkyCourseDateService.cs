@@ -19,6 +19,7 @@ namespace School_BLL.ver3.clsAutoCourse
 
         public int GetList(SkyCourseDate objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int Res = 0;
 
             sSQL = " select * from " + objType.GetType().Name + " ";

@@ -19,6 +19,7 @@ namespace School_BLL.ver3.clsAutoCourse
         /// <returns>处理好的分页实体</returns>
         public int GetList(SkyTeacher objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iCount = 0;
             sSQL = @"
            SELECT S_SkyTeacher.iSTID,S_SkyTeacher.iID,S_SkyTeacher.iSInd,S_SkyTeacher.iSSInd,S_SkyTeacher.sUserID,S_SkyTeacher.sUserName,S_SkyTeacher.sUserPwd,S_TSkyCourse.iTCID,S_TSkyCourse.iID,S_TSkyCourse.iSinc,S_TSkyCourse.iState,S_TSkyCourse.sRes FROM S_SkyTeacher
@@ -136,6 +137,7 @@ ON  S_SkyTeacher.iID = S_TSkyCourse.iID WHERE 1=1 ";
         /// <returns>处理好的分页实体</returns>
         public int GetListSum(SkyTeacher objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iCount = 0;
             // {0} sits just before S_SkyTeacher in the FROM clause so that a bracketed table name
             // followed by S_SkyTeacher makes S_SkyTeacher an alias for that table.
@@ -191,6 +193,7 @@ ON  S_SkyTeacher.iID=temp.iTeacherID WHERE 1=1 ";
         /// <returns>处理好的分页实体</returns>
         public int GetListSumClass(SkyTeacher objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iCount = 0;
             sSQL = @"
           SELECT distinct S_SkyTeacher.iSinc,S_SkyTeacher.iSTID,S_SkyTeacher.iID,S_SkyTeacher.iSInd,S_SkyTeacher.iSkyDID,S_SkyTeacher.sUserID,S_SkyTeacher.sUserName,S_SkyTeacher.sUserPwd,S_TSkyCourse.iTCID, S_SkyClass.iCID,S_SkyClass.sCID,S_SkyClass.iSkyDID,S_SkyClass.iCSInd,S_SkyClass.iSInc,S_SkyClass.iState,S_SkyClass.sRes,S_SkyClass.sCName,S_TSkyCourse.iPID,S_TSkyCourse.sRes,S_TSkyCourse.iState,S_SkyClass.iStudentCount,temp.iCount,temp.iScore
@@ -249,6 +252,7 @@ ON  S_SkyTeacher.iID=temp.iTeacherID WHERE 1=1 ";
         /// <returns>处理好的分页实体</returns>
         public int GetListByClass(SkyTeacher objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iCount = 0;
             sSQL = @"
           SELECT distinct S_SkyTeacher.iSinc,S_SkyTeacher.iSTID,S_SkyTeacher.iID,S_SkyTeacher.iSInd,S_SkyTeacher.iSkyDID,S_SkyTeacher.sUserID,S_SkyTeacher.sUserName,S_SkyTeacher.sUserPwd,S_TSkyCourse.iTCID, S_SkyClass.iCID,S_SkyClass.sCID,S_SkyClass.iSkyDID,S_SkyClass.iCSInd,S_SkyClass.iSInc,S_SkyClass.iState,S_SkyClass.sRes, S_SkyClass.sCName,S_TSkyCourse.iPID,S_TSkyCourse.sRes,S_TSkyCourse.iState,S_SkyClass.iStudentCount,temp.iCount,temp.iScore

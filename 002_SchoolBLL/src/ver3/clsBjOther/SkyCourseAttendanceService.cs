@@ -21,10 +21,9 @@ namespace School_BLL.ver3.clsBjOther
         /// Ė<returns>System.Int32.</returns>
         public int GetList(SkyCourseAttendance objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iReturn = 0;
-            // sSearch is an inherited field that is appended to, never reset here; the filters
-            // from an earlier call on the same instance would still be in it, so each list call
-            // assumes a fresh service object.
+            // sSearch is an inherited field; it is reset at the start of each list call.
             sSQL = "Select  Row_Number() OVER (ORDER BY " + objType.GetType().Name + ".iID ASC) AS iRow,  " + objType.GetType().Name + ".*,SkyTName,SkyDName,SkyPName,SkyCName ";
             // The joins name SkyCourseAttendance directly while the select and from use the
             // runtime type name, so a subclass of the entity would produce a query whose joins
@@ -98,6 +97,7 @@ namespace School_BLL.ver3.clsBjOther
         /// </summary>
         public int GetCourseList(S_SkyClassCourse objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iReturn = 0;
 
             sSQL = "Select  Row_Number() OVER (ORDER BY " + objType.GetType().Name +
@@ -171,6 +171,7 @@ namespace School_BLL.ver3.clsBjOther
         /// Ė<returns>System.Int32.</returns>
         public int GetList(S_SkyStudent objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iReturn = 0;
 
             sSQL = "Select  Row_Number() OVER (ORDER BY Sky_Student.iID ASC) AS iRow,  Sky_Student.*";

@@ -14,6 +14,7 @@ namespace School_BLL.ver3.clsBjOther
 
         public int GetList(SkyCoursePlan objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRes = 0;
             sSQL = "SELECT A.SkyOID ,*  FROM " + objType.GetType().Name + " A WHERE A.sStatus = 'Normal' ";
 

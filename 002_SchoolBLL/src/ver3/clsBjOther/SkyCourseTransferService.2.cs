@@ -13,6 +13,7 @@ namespace School_BLL.ver3.clsBjOther
     {
         public int GetList(SkyCourseTransfer objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRet = 0;
             sSQL = @"select * from
                 (
@@ -58,6 +59,7 @@ namespace School_BLL.ver3.clsBjOther
 
         public int GetList(S_SkyStudent objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRet = 0;
             sSQL = @"select * from
                 (

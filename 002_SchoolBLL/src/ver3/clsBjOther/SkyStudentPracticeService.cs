@@ -15,6 +15,7 @@ namespace School_BLL.ver3.clsBjOther
     {
         public int GetList(SkyStudentPractice objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;//0  默认不成功
             sSQL = "select sp.*,sy.sSchoolName,re.sUserName from " + objType.GetType().Name + " sp " +
                         "join SchoolInfo sy on sp.sSkyDID=sy.sSkyDID " +
@@ -43,6 +44,7 @@ namespace School_BLL.ver3.clsBjOther
 
         public int GetList(S_SkyStudent objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;//0  默认不成功
             sSQL = "SELECT  st.* , O.sSkyDName,O.sSkyCName,nd.iNgName,p.sSkyPName, cs.sClassName,cs.sInfo ,SQ.iClassID  FROM  " + objType.GetType().Name + " st  " +
                                                                                                                     "JOIN schoolorg o  ON  st.sSkyDID=O.sSkyDID and st.sSkyPID=O.sSkyPID   " +

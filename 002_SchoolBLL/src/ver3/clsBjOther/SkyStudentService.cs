@@ -24,6 +24,7 @@ namespace School_BLL.ver3.clsBjOther
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetList(SkyStudent objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;
             //条件分页SQL获得
             this.sSQL = "select {0} from " + objType.GetType().Name + " where 1=1 ";

@@ -55,6 +55,7 @@ namespace School_BLL.ver3.clsBjOther
         /// <returns></returns>
         public int GetList(S_SkyClass objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iCount = 0;
 
             sSQL = @"select HObjClass.*,HObjDep.sName AS sSkyDIDName,
@@ -106,6 +107,7 @@ namespace School_BLL.ver3.clsBjOther
         /// <returns></returns>
         public int GetList(S_SkyStudent objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iCount = 0;
 
             sSQL = @"select HObjStudent.*,HObjDep.sName AS sSkyDIDName,
@@ -216,6 +218,7 @@ namespace School_BLL.ver3.clsBjOther
         /// <returns></returns>
         public int GetListStudent(S_SkyStudent objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iCount = 0;
 
             sSQL = @"select HObjStudent.*,HObjDep.sName AS sSkyDIDName,
@@ -310,6 +313,7 @@ namespace School_BLL.ver3.clsBjOther
         /// <returns></returns>
         public int GetListStudentScore(string sUserID, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iCount = 0;
 
             sSQL = @"SELECT HObjS.* 

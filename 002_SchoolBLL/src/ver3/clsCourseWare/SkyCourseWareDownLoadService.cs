@@ -136,6 +136,7 @@ namespace School_BLL.ver3.clsCourseWare
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetListSumOther(SkyCourseWareDownLoad objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;
             //条件分页SQL获得
             this.sSQL = "select {0} from " + objType.GetType().Name + " where 1=1 ";

@@ -16,6 +16,7 @@ namespace School_BLL.ver3.clsCourseWare
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetList(SkyCourseWare objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             var iCount = 0;
             // The query starts empty, so only the filter text in sSearch is handed to the pager.
             sSQL = "";

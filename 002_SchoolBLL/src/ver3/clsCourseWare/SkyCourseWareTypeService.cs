@@ -16,6 +16,7 @@ namespace School_BLL.ver3.clsCourseWare
     {
         public int GetList(SkyCourseWareType objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRet = 0;
             sSQL = "select * from " + (objType.GetType()).Name + " where 1=1  ";
 

@@ -17,6 +17,7 @@ namespace School_BLL.ver3.clsExam
         /// <returns>结果</returns>
         public int GetList(SkyExamPaperPlan objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;
             sSQL = "exec SkyGetListV3 N'" + objType.GetType().Name + "',N'@pFields'";
 

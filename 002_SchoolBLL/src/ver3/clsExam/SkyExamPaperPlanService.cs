@@ -16,6 +16,7 @@ namespace School_BLL.ver3.clsExam
     {
         public int GetList(SkyExamPaperPlan objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRet = 0;
             sSQL = "select " + objType.GetType().Name + ".*,(CASE WHEN sEppMode=1 THEN '固定试卷' ELSE '随机组卷' END) AS sModeInfo ";
             // sModeInfo shows the first label when sEppMode is 1 and the second label for any
@@ -88,6 +89,7 @@ namespace School_BLL.ver3.clsExam
         }
         public int GetListDepartMent(string sCode, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRet = 0;
             // The INNER JOIN drops departments that have no matching Sky_Class row. sFullPath
             // joins the parent department's sortString, the class name and a slash with the
@@ -106,6 +108,7 @@ namespace School_BLL.ver3.clsExam
         }
         public int GetListClass(string sCode, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRet = 0;
             // sClassName and sFullPath both combine Sclass with sRemark, using a space and a dash
             // respectively. Rows are sorted by gradeId from high to low.
@@ -124,6 +127,7 @@ namespace School_BLL.ver3.clsExam
         }
         public int GetListStudent(string sCode, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRet = 0;
             // Blank department columns and the sFullPath and sCardNo aliases give student rows the
             // same column names that the other picker lists return.
@@ -141,6 +145,7 @@ namespace School_BLL.ver3.clsExam
         }
         public int GetListTeacher(string sCode, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRet = 0;
             // Only rows with IsTeacher equal to 1 are listed. sortString is the class name, a
             // slash and the teacher name, and sCardNo is the work number.

@@ -14,6 +14,7 @@ namespace School_BLL.ver3.clsExam
     {
         public int GetList(SkyExamPaper objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRet = 0;
             // SQL Server allows ORDER BY inside a derived table only together with TOP, and TOP
             // ... PERCENT satisfies that without a fixed row count.

@@ -14,6 +14,7 @@ namespace School_BLL.ver3.clsExam
     {
         public int GetList(SkyExamPaperTypeItem objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRes = 0;
             // The trailing 1=1 lets each optional filter start with AND; filters are appended
             // through sSearch, never edited into this base text.

@@ -12,6 +12,7 @@ namespace School_BLL.ver3.clsExam
         #region IService<SkyExamPoint> 成员
         public int GetList(SkyExamPoint objType, ref PaginationPage pPage)
         {
+            sSearch = "";
 
             int iRowCount = 0;
 

@@ -10,6 +10,7 @@ namespace School_BLL.ver3.clsExam
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetList(SkyExamType objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;
             // 组合SQL语句
             this.sSQL = "Select * From " + objType.GetType().Name + " WHERE 1=1 ";

@@ -14,6 +14,7 @@ namespace School_BLL.ver3.clsExam
     {
         public int GetList(SkyExamType objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRet = 0;
             // The table name is objType's class name, so the entity class name has to match the
             // table.

@@ -20,6 +20,7 @@ namespace School_BLL.ver3.clsGraduation
         /// <returns></returns>
         public int GetList(SkyGraduationIssue objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             // Returns the result of res.PaginationPage, and pPage is passed by ref.
             int result = 0;
             sSQL = res.selectMLike;
@@ -87,6 +88,7 @@ namespace School_BLL.ver3.clsGraduation
         /// <returns></returns>
         public int GetListSelect(SkyGraduationIssue objType, ref PaginationPage pPage)
         {
+            sSearch = "";
 
             int result = 0;
             sSQL = SkyGraduationIssue_DAL.selectGetListSelect;
@@ -124,6 +126,7 @@ namespace School_BLL.ver3.clsGraduation
         /// <returns></returns>
         public int GetListSelectSum(SkyGraduationIssue objType, ref PaginationPage pPage)
         {
+            sSearch = "";
 
             int result = 0;
             sSQL = SkyGraduationIssue_DAL.selectGetList;
@@ -159,6 +162,7 @@ namespace School_BLL.ver3.clsGraduation
         /// <returns></returns>
         public int GetListSelectGreadeSum(SkyGraduationIssue objType, ref PaginationPage pPage)
         {
+            sSearch = "";
 
             int result = 0;
             sSQL = SkyGraduationIssue_DAL.selectGetListGread;
@@ -193,6 +197,7 @@ namespace School_BLL.ver3.clsGraduation
         /// <returns></returns>
         public int GetListSelectTermSum(SkyGraduation objType, ref PaginationPage pPage)
         {
+            sSearch = "";
 
             int result = 0;
             sSQL = SkyGraduation_DAL.selectGetListTermSum;

@@ -17,6 +17,7 @@ namespace School_BLL.ver3.clsGraduation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetList(SkyGraduation objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             var iCount = 0;
             // The ROW_NUMBER column gives the pager a row index; the outer select and the opening
             // of the derived table must be supplied by sSearch before this point, because line 315
@@ -200,6 +201,7 @@ namespace School_BLL.ver3.clsGraduation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetList(S_SkyClassCourse objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             var iCount = 0;
             sSQL = @" select a.iID,a.sSkyDID,a.sSkyPID,a.sSkyCID, 
 					a.sUserID,b.sName as sCourseName,c.sName as sTeacherName

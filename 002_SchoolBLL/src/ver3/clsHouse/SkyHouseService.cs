@@ -16,6 +16,7 @@ namespace School_BLL.ver3.clsHouse
 
         public int GetList(SkyHouse objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRes = 0;
             sSQL = "SELECT A.SkyHID as SkyOID  ,A.*, (select COUNT(*) from S_SkyHouseUser B where B.sStatus = 'Normal' and B.SkyHID = A.SkyHID) as iCount, SkyJH as sRoleID  FROM S_SkyHouse A WHERE A.sStatus = 'Normal' ";
 
@@ -69,6 +70,7 @@ namespace School_BLL.ver3.clsHouse
         /// <returns></returns>
         public int GetList(SkyStudent objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iRes = 0;
             sSQL = "SELECT *  FROM S_SkyHouseUser A WHERE 1=1 ";
 

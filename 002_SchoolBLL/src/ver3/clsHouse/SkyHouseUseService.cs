@@ -15,6 +15,7 @@ namespace School_BLL.ver3.clsHouse
 
         public int GetList(SkyHouseUse objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;
             sSQL = "SELECT * FROM " + objType.GetType().Name;
             sSearch += " where 1=1 ";

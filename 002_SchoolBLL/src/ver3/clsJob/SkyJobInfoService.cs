@@ -15,6 +15,7 @@ namespace School_BLL.ver3.clsJob
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetList(SkyJobInfo objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iReturn = 0;
 
             // where 1=1 allows each filter below to start with AND whether or not an earlier one

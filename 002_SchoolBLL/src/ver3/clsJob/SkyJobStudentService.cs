@@ -21,6 +21,7 @@ namespace School_BLL.ver3.clsJob
 
         public int GetList(SkyJobStudent objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int TmpSR = 0;
 
             sSQL = "SELECT  * from " + objType.GetType().Name + " where 1=1 ";
@@ -103,6 +104,7 @@ namespace School_BLL.ver3.clsJob
         /// </summary>
         public int GetStudentJobList(S_SkyClassCourse objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int TmpSR = 0;
 
             sSQL = "Select * from" + objType.GetType().Name + "where 1=1";
@@ -149,6 +151,7 @@ namespace School_BLL.ver3.clsJob
         /// </summary>
         public int GetStudentJobListPay(S_SkyClassCourse objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int TmpSR = 0;
 
             sSQL = "Select * from" + objType.GetType().Name + "where 1=1";
@@ -180,6 +183,7 @@ namespace School_BLL.ver3.clsJob
         /// </summary>
         public int GetStudentNoJobStudentList(S_SkyStudent objType, ref PaginationPage pPage)
         {
+            sSearch = "";
         int TmpSR = 0;
 
         sSQL = "Select * from" + objType.GetType().Name + "where 1=1";

@@ -369,6 +369,7 @@ namespace School_BLL.ver3.clsReport
         /// </summary>
         public int GetStudentListByStudentInType(SkyStudent objType, ref PaginationPage pPage)
         {
+            sSearch = "";
 
             int iReturn = 0;
 

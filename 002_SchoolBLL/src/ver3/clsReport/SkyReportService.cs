@@ -357,6 +357,7 @@ namespace School_BLL.ver3.clsReport
         /// </summary>
         public int GetStudentListByClass(School_Entity.SkyStudent objType, ref School_Entity.PaginationPage pPage)
         {
+            sSearch = "";
             int iReturn = 0;
             // Each directory name comes from tblSkyDirectory by matching its ID to the class's
             // sSkyDID, sSkyPID or sSkyCID. studentCount counts the students whose sSkyCID equals

@@ -36,6 +36,7 @@ namespace School_BLL.ver3.clsSalary
         /// </summary>
         public int GetList(SkySalaryFiled objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iReturn = 0;
             sSQL = @"SELECT ID,'" + objType.GetType().Name + @"' sTableName,sSFiledName,sTitle,sIsSystem,sFieldType,iDataLenth,sIsNull,sCodeTableName,ISNULL(iSort,0) iSort FROM [dbo].[tblSalaryFiled]";
             sSQL = @"SELECT ID,sSTableName,sSFiledName,sTitle,sIsSystem,sFieldType,iDataLenth,sIsNull,sCodeTableName,ISNULL(iSort,0) iSort FROM [dbo].[tblSalaryFiled]";

@@ -16,6 +16,7 @@ namespace School_BLL.ver3.clsV3Basic
     {
         public int GetList(SkyConfigPageExcel objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int o = 0;
             sSQL = @"
 SELECT {Service1}.* FROM {Service2} AS {Service1} ".Replace("{Service1}", DbTools.Tbfirst).Replace("{Service2}", this.GetType().Name);

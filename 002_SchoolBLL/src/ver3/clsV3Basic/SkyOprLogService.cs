@@ -27,6 +27,7 @@ namespace School_BLL.ver3.clsV3Basic
         /// <returns></returns>
         public int GetList(SkyOprLog objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int I = 0;
             sSQL = @"SELECT * FROM" + " "
                  + objType.GetType().Name + " ";

@@ -23,6 +23,7 @@ namespace School_BLL.ver3.clsV3Basic
         /// <returns></returns>
         public int GetList(SkyPrintColumn objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int I = 0;
             // Only the type of objType is used, so its field values never filter the rows.
             sSQL = @"SELECT * FROM" + " "

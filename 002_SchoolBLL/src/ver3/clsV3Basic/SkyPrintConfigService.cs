@@ -130,6 +130,7 @@ namespace School_BLL.ver3.clsV3Basic
         /// </summary>
         public int GetList(SkyPrintConfig objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;
             sSQL = "SELECT  a.* FROM " + objType.GetType().Name +
                    " a WHERE ";

@@ -10,6 +10,7 @@ namespace School_BLL.ver3.clsWork
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetList(SkyWork objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;
             // 组合SQL语句
             this.sSQL = "SELECT [dbo].[S_SkyWork].dCreateTime,[dbo].[S_SkyWork].iTeam,[dbo].[S_SkyWork].iOrderNO,[dbo].[S_SkyWork].sWID,[dbo].[S_SkyWork].sWName,[dbo].[S_SkyWork].sWSchool,[dbo].[S_SkyWork].sSkyDepartCourseID,[dbo].[S_DepartCourse].sDID,[dbo].[S_DepartCourse].sCID,[dbo].[S_DepartCourse].sPID,[dbo].[S_DepartCourse].sCourseName,[dbo].[S_DepartCourse].sDepartName,[dbo].[S_DepartCourse].sMajorName,[dbo].[S_DepartCourse].sGradeName,[dbo].[S_DepartCourse].sInSchoolYears,[dbo].[S_DepartCourse].iGrade,[dbo].[S_SkyWork].sCID FROM [dbo].[S_SkyWork] LEFT JOIN [dbo].[S_DepartCourse] ON [dbo].[S_SkyWork].sSkyDepartCourseID = [dbo].[S_DepartCourse].sSkyDepartCourseID WHERE 1=1 ";
@@ -63,6 +64,7 @@ namespace School_BLL.ver3.clsWork
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetCourseList(S_SkyClassCourse objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;
             // 组合SQL语句
             this.sSQL = "SELECT COUNT([dbo].[S_SkyFinishWork].dSkyEndTime) AS iWorkTotal,[dbo].[S_SkyClassCourse].* FROM [dbo].[S_SkyFinishWork] right JOIN [dbo].[S_SkyClassCourse] ON [dbo].[S_SkyFinishWork].sCTID=[dbo].[S_SkyClassCourse].sSkyID WHERE [dbo].[S_SkyClassCourse].iInVal=1";
@@ -104,6 +106,7 @@ namespace School_BLL.ver3.clsWork
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetCourseListSum(S_SkyClassCourse objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int iResult = 0;
             // 组合SQL语句
             this.sSQL = "SELECT COUNT([dbo].[S_SkyFinishWork].dSkyEndTime) AS iWorkTotal,[dbo].[S_SkyClassCourse].* FROM [dbo].[S_SkyFinishWork] right JOIN [dbo].[S_SkyClassCourse] ON [dbo].[S_SkyFinishWork].sCTID=[dbo].[S_SkyClassCourse].sSkyID WHERE [dbo].[S_SkyClassCourse].iInVal=1";

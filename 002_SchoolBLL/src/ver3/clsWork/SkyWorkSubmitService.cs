@@ -28,6 +28,7 @@ namespace School_BLL.ver3.clsWork
 
         public int GetList(SkyWorkSubmit objType, ref PaginationPage pPage)
         {
+            sSearch = "";
 
             int reValue = 0;
             // "where 1=1" lets every optional filter below start with " and" whatever filters are
@@ -114,6 +115,7 @@ namespace School_BLL.ver3.clsWork
         /// </summary>
         public int GetList(SkyWork objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int reValue = 0;
             sSQL = "select * from SkyWork where 1=1 ";
 
@@ -143,6 +145,7 @@ namespace School_BLL.ver3.clsWork
         /// </summary>
         public int GetListSum(SkyWork objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int reValue = 0;
             sSQL = "select * from SkyWork where 1=1 ";
 
@@ -168,6 +171,7 @@ namespace School_BLL.ver3.clsWork
 
         public int GetListFlex(SkyWork objType, ref PaginationPage pPage)
         {
+            sSearch = "";
             int reValue = 0;
             sSQL = "select * from SkyWork where 1=1 ";
 
