@@ -18,9 +18,9 @@ namespace School_BLL.ver3.clsCourseWare
         {
             sSearch = "";
             int iRet = 0;
-            sSQL = "select * from " + (objType.GetType()).Name + " where 1=1  ";
+            sSQL = "select * from " + (objType.GetType()).Name + " a where 1=1  ";
 
-            sSQL = @" and a.bState = 1 ";
+            sSQL += @" and a.bState = 1 ";
             if (objType.sCWTID != "")
             {
                 sSearch += @" and a.sCWTID like '%" + SqlText(objType.sCWTID) + @"%'";

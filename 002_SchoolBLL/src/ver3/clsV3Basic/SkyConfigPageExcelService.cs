@@ -23,7 +23,7 @@ SELECT {Service1}.* FROM {Service2} AS {Service1} ".Replace("{Service1}", DbTool
             // No filters apply: every record is listed, newest dCreateTime first.
             sSearch += @"
 WHERE 1 = 1 ORDER BY {Service1}.dCreateTime DESC ";
-            sSQL += sSearch;
+            sSQL += sSearch.Replace("{Service1}", DbTools.Tbfirst);
             o = res.PaginationPage(sSQL, ref pPage);
             return o;
         }
