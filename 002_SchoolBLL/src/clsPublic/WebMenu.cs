@@ -32,7 +32,7 @@ namespace School_BLL.clsPublic
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string BasicGetMenuByPower(string RoleID)
         {
-            RoleID = SkyDataSQLExecuteScalar(pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186544) + Convert.ToInt64(RoleID) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186638));
+            RoleID = SkyDataSQLExecuteScalar(pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186544) + SqlText(RoleID) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186638));
             RoleID = RoleID.Trim(new char[] { '#' });
             RoleID = RoleID.Replace('#', ',');
             string sSQLIn = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186644) + sTableName.ToString() + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186676) + RoleID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186736);
@@ -43,7 +43,7 @@ namespace School_BLL.clsPublic
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataTable BasicGetMenuByPowerDt(string RoleID)
         {
-            RoleID = SkyDataSQLExecuteScalar(pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186802) + Convert.ToInt64(RoleID) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186896));
+            RoleID = SkyDataSQLExecuteScalar(pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186802) + SqlText(RoleID) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186896));
             RoleID = RoleID.Trim(new char[] { '#' });
             RoleID = RoleID.Replace('#', ',');
             string sSQLIn = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186902) + sTableName.ToString() + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186934) + RoleID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186994);
