@@ -183,7 +183,7 @@ namespace School_BLL.ver3.clsJob
         /// </summary>
         public int GetStudentNoJobStudentList(S_SkyStudent objType, ref PaginationPage pPage)
         {
-            sSearch = "";
+        sSearch = "";
         int TmpSR = 0;
 
         sSQL = "Select * from" + objType.GetType().Name + "where 1=1";
@@ -207,16 +207,10 @@ namespace School_BLL.ver3.clsJob
             sSearch += " and SkyJobStudent.sSkyCID = '" + SqlEscape(objType.sSkyCID) + "'";
         }
 
-        if (objType.sSSex != "")
+        // The value "全部" adds no condition; any other value is compared with sSex.
+        if (objType.sSSex != "" && objType.sSSex != "全部")
         {
-            // The value "全部" adds no condition; any other value is compared with sSex.
-            if (objType.sSSex == "全部")
-            {
-            }
-            else
-            {
-                sSearch += " and SkyStudent.sSex='" + SqlEscape(objType.sSSex) + "'";
-            }
+            sSearch += " and SkyStudent.sSex='" + SqlEscape(objType.sSSex) + "'";
         }
         if (objType.sSState != "" && objType.sSState != "全部")
         {

@@ -102,10 +102,10 @@ WHERE 1 = 1";
         public string getTableSQL(string sTName, bool B)
         {
             // Lists every sFiledName the template returns, joined by a comma and a line break. For
-            // example, s姓名 and s工资 give "SELECT s姓名,\r\ns工资 FROM [Salary_Teacher] AS " plus the DbTools.Tbfirst alias, and the
-            // trailing space lets callers append a WHERE clause directly. Field names are inserted
-            // as they are, without quoting. The local sSQL hides the inherited member, so the
-            // inherited sSQL is left as getTableStructure set it.
+            // example, s姓名 and s工资 give "SELECT s姓名,\r\ns工资 FROM [Salary_Teacher] AS " and
+            // the DbTools.Tbfirst alias, and the trailing space lets callers append a WHERE clause
+            // directly. Field names are inserted as they are, without quoting. The local sSQL hides
+            // the inherited member, so the inherited sSQL is left as getTableStructure set it.
             string sSQl =  "";
             DataTable dt = getTableStructure(sTName, B);
             string sSQL = "";
@@ -127,9 +127,8 @@ WHERE 1 = 1";
         public DataTable getTableStructure(string sTName,bool isList)
         {
             // With isList true, returns every column of the template table plus sCName and
-            // sFiledName. With
-            // false, returns only iId, sFiledName, sCName and iIDTableConfig from the field
-            // configuration. Both forms join on tbf.sRecordState = iIDTableConfig and sort by
+            // sFiledName. With false, returns only iId, sFiledName, sCName and iIDTableConfig from
+            // the field configuration. Both forms join on tbf.sRecordState = iIDTableConfig and sort by
             // sFiledName, so getTableSQL lists columns in field-name order.
             DataTable dt = new DataTable();
             sTName = QuoteTableName(sTName);
