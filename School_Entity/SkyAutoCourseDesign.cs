@@ -30,7 +30,6 @@ namespace School_Entity
             dUpdateDate = "";
             sUpdateBy = "";
             iIsDel = "0";
-            return;
         }
         /// <summary>
         /// sCourseMode is not a parameter and stays null after this constructor; set it separately.

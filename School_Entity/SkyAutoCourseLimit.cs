@@ -35,7 +35,6 @@ namespace School_Entity
             sUpdateBy = "";
             // A blank record starts with the deletion flag as "0".
             iIsDel = "0";
-            return;
         }
         /// <summary>
         /// Copies all fourteen values by position with no validation, so callers must match the

@@ -43,7 +43,6 @@ namespace School_Entity
             sUpdateBy = "";
             // A blank record starts with the deletion flag "0".
             iIsDel = "0";
-            return;
         }
         /// <summary>
         /// The arguments map to properties strictly by position and nothing is validated, so

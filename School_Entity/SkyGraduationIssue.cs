@@ -46,7 +46,6 @@ namespace School_Entity
             sUpdateBy = "";
             // A blank record starts with the deletion flag as the string "0".
             iIsDel = "0";
-            return;
         }
         /// <summary>
         /// All nineteen values are copied by position with no checks, so null, empty or malformed

@@ -43,7 +43,6 @@ namespace School_Entity
             // New records start with the deletion flag as "0"; the flag is kept as a string like
             // every other field.
             iIsDel = "0";
-            return;
         }
         /// <summary>
         /// Assigns by position, so callers must keep this exact argument order; sSArea and
