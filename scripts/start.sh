@@ -6,11 +6,11 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 web_port=${WEB_PORT:-8080}
 fcgi_port=${FCGI_PORT:-9000}
-webroot=$(pwd)/003_SchoolWebadminstudent
+webroot=$(pwd)/School_Web
 run=$(pwd)/.data/web
 mkdir -p "$run"
 db/start-db.sh
-dotnet build 003_SchoolWebadminstudent -nologo -v q
+dotnet build School_Web -nologo -v q
 [ -f "$run/fastcgi.pid" ] && kill "$(cat "$run/fastcgi.pid")" 2>/dev/null || true
 [ -f "$run/nginx.pid" ] && kill "$(cat "$run/nginx.pid")" 2>/dev/null || true
 sleep 1
