@@ -5,7 +5,6 @@ namespace Sky
     /// </summary>
     public static class Const
     {
-        public const string C_PRM_SID = "sID";
         public const string C_PRM_IID = "iID";
         public const string C_STR_CheckLRight = "您没有此操作的权限！";
         public const string C_STR_CUserIDClassID = "学号必须包含班级编号，且不能与班级编号相同！";

@@ -23,23 +23,23 @@ namespace School_Web.admin.student
         {
             if (!Page.IsPostBack)
             {
-                string sId = Request.Params[Sky.Const.C_PRM_SID] ?? "";
                 //权限判断
                 SkyIsGoFunction(SkyRegisterModel.W);
                 SkyMustAdministrator();
                 //页面加载
                 SkyLoadDefault();
-                string 日期格式在下面这句话Attributes_Add最后一个参数修改即可 = "yyyy-MM-dd";
+                //日期格式
+                string sDateFormat = "yyyy-MM-dd";
                 //出生日期
-                txtSAge.Attributes.Add("onclick", 日期格式在下面这句话Attributes_Add最后一个参数修改即可);
+                txtSAge.Attributes.Add("onclick", sDateFormat);
                 //入学时间
-                txtSEntryDate.Attributes.Add("onclick", 日期格式在下面这句话Attributes_Add最后一个参数修改即可);
+                txtSEntryDate.Attributes.Add("onclick", sDateFormat);
                 //入校时间
-                txtSRegistrationDate.Attributes.Add("onclick", 日期格式在下面这句话Attributes_Add最后一个参数修改即可);
+                txtSRegistrationDate.Attributes.Add("onclick", sDateFormat);
                 //离校时间
-                txtSOutDate.Attributes.Add("onclick", 日期格式在下面这句话Attributes_Add最后一个参数修改即可);
+                txtSOutDate.Attributes.Add("onclick", sDateFormat);
                 //创建时间
-                txtSBDate.Attributes.Add("onclick", 日期格式在下面这句话Attributes_Add最后一个参数修改即可);
+                txtSBDate.Attributes.Add("onclick", sDateFormat);
                 drpSState.Enabled = false;
                 SkyShowDefaultInfo();
                 txtSpic.Attributes.Add("ondblclick", "WindowUploadFaceReading();");
@@ -62,8 +62,7 @@ namespace School_Web.admin.student
             SkyInitDropDownList(drpSkyDSDID, dt, P_Sky_Select);
             SkyProfessional();
             //返回编辑数据
-            string id = string.Empty;
-            id = Request[Sky.Const.C_PRM_IID];
+            string id = Request[Sky.Const.C_PRM_IID];
             if (id != null)
             {
                 txtUserID.ReadOnly = true;
@@ -77,9 +76,8 @@ namespace School_Web.admin.student
                     drpSkyDID_SelectedIndexChanged(null, null);
                     drpSkyDID.Enabled = false;
                 }
-                clsStudent.WebStudent work1 = new clsStudent.WebStudent();
-                S_SkyStudent studentinfo = new S_SkyStudent();
-                studentinfo = work1.BasicGetStudentByID(id);
+                clsStudent.WebStudent workStudent = new clsStudent.WebStudent();
+                S_SkyStudent studentinfo = workStudent.BasicGetStudentByID(id);
                 studentinfo.sSkyCID = studentinfo.iClassID;
                 SkySSetForm(this.Page, studentinfo);
                 SkyInitTeacherInfo(drpSkyDSUserID,drpSkyDSDID.SelectedItem.Value);
@@ -138,8 +136,7 @@ namespace School_Web.admin.student
         protected void SkyProfessional()
         {
             clsPublic.WebProfessional work = new clsPublic.WebProfessional();
-            DataTable dt = new DataTable();
-            dt = work.BasicGetProfessionalByDID(drpSkyDID.SelectedValue);
+            DataTable dt = work.BasicGetProfessionalByDID(drpSkyDID.SelectedValue);
             SkyInitDropDownList(drpSkyPID, dt, P_Sky_Select);
         }
 
@@ -170,7 +167,7 @@ namespace School_Web.admin.student
                 if (id == "")
                 {
                     studentinfo.dDate = DateTime.Now.ToString();
-                    studentinfo.sSIp = Request.UserHostAddress.ToString();
+                    studentinfo.sSIp = Request.UserHostAddress;
                     studentinfo.sSState = "1";
                 }
                 else
@@ -293,8 +290,7 @@ namespace School_Web.admin.student
         protected void SkyClass()
         {
             clsPublic.WebClass work = new clsPublic.WebClass();
-            DataTable dt = new DataTable();
-            dt = work.BasicGetClassByPID(drpSkyPID.SelectedValue);
+            DataTable dt = work.BasicGetClassByPID(drpSkyPID.SelectedValue);
             SkyInitDropDownList(drpSkyCID, dt, P_Sky_Select);
         }
 
