@@ -34,7 +34,7 @@ namespace School_BLL
             objStreamWriter.Write(sPassword);
             //將objMemoryStream 中暫存區的任何資料，寫入物件中
             objStreamWriter.Flush();
-            //FlushFinalBlock 讓 耕Stream（objCryptoStream）把 buffer 中的資料寫入objMemoryStream
+            //FlushFinalBlock 讓 CryptoStream（objCryptoStream）把 buffer 中的資料寫入objMemoryStream
             objCryptoStream.FlushFinalBlock();
             //透過GetBuffer 方法取得編碼完畢的資料後，轉換成一個Base64 字串傳回
             encryptPassword = Convert.ToBase64String(objMemoryStream.GetBuffer(), 0, (int)objMemoryStream.Length);

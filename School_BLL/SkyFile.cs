@@ -108,7 +108,7 @@ namespace School_BLL
             if (File.Exists(sPath))
             {
                 StreamReader sr = new StreamReader(sPath, sType);
-                sTemp = sr.ReadToEnd().ToString();
+                sTemp = sr.ReadToEnd();
                 sr.Close();
                 sr.Dispose();
             }

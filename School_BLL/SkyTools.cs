@@ -72,7 +72,7 @@ namespace School_BLL
         public string SkyTool_Math_IsInt(string para)
         {
             try
-            { int str = int.Parse(para); return para; }
+            { int.Parse(para); return para; }
             catch
             { HttpContext.Current.Response.Write(""); HttpContext.Current.Response.End(); return ""; }
         }
@@ -86,7 +86,7 @@ namespace School_BLL
             string tmp = para;
             para = para.Replace(".", "");//半角
             try
-            { int str = int.Parse(para); return tmp; }
+            { int.Parse(para); return tmp; }
             catch
             { HttpContext.Current.Response.Write(""); HttpContext.Current.Response.End(); return tmp; }
 
@@ -109,8 +109,7 @@ namespace School_BLL
         #region SkyTool_String_ReplaceBadChar
         public string SkyTool_String_ReplaceBadChar(object obj)
         {
-            string info = obj.ToString().Replace(char.ConvertFromUtf32(0x2009), " ").Replace(char.ConvertFromUtf32(0x202F), " ").Replace(Char.ConvertFromUtf32(0x9), "");
-            return info;
+            return obj.ToString().Replace(char.ConvertFromUtf32(0x2009), " ").Replace(char.ConvertFromUtf32(0x202F), " ").Replace(Char.ConvertFromUtf32(0x9), "");
         }
         #endregion
 
@@ -213,9 +212,7 @@ namespace School_BLL
         public DataTable DataSkyDataCreateExcelDT(string sql, string Upath)
         {
             SkyData SkyT = new SkyData();
-            DataTable myDT = new DataTable();
-            myDT = SkyT.DataSkyDataCreateExcelDT(sql, Upath);
-            return myDT;
+            return SkyT.DataSkyDataCreateExcelDT(sql, Upath);
         }
 
         public void DataSkyDataCreateExcelDT(string sql, string Upath, ref DataTable dt)
@@ -234,8 +231,7 @@ namespace School_BLL
         /// <returns></returns>
         public DataSet SkyDataSetPage(string sSQL, int iCurrent, int iPagesize)
         {
-            DataSet tmp = DataskyDataCreateDs(sSQL, (iCurrent - 1) * iPagesize, iPagesize);
-            return tmp; 
+            return DataskyDataCreateDs(sSQL, (iCurrent - 1) * iPagesize, iPagesize);
         }
         /// <summary>
         /// 获得分页后的数据表格
@@ -276,7 +272,7 @@ namespace School_BLL
 
             foreach (FieldInfo fInfo in memberInfos)
             { 
-                sName = fInfo.Name.ToString(); 
+                sName = fInfo.Name; 
                 //公有字段与列同名，私有字段 _iID 对应列 iID
                 sLocalName = sName.StartsWith("_") ? sName.Substring(1, sName.Length - 1) : sName; 
 
@@ -321,7 +317,7 @@ namespace School_BLL
         #region SkyMessage
         public void SkyToolMessage(string sInfo)
         {
-            HttpContext.Current.Response.Write("" + sInfo + "");
+            HttpContext.Current.Response.Write(sInfo);
         }
         public void SkyToolMessage(string sInfo, string sUrl)
         {
