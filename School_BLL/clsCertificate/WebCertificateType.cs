@@ -56,7 +56,6 @@ namespace School_BLL.clsCertificate
             string sErr = string.Empty;
             bool bOK = false;
 
-            string sTable = sTableName;
             string sSQLExec;
             // An empty or null iID selects insert; otherwise the row with that id is updated. No
             // duplicate check is made before insert.
@@ -64,7 +63,7 @@ namespace School_BLL.clsCertificate
             {
                 // The open VALUES( is finished by SkyDataUpDate from the entity when the insert
                 // flag is true.
-                sSQLExec = "INSERT INTO " + sTable + "  VALUES(";
+                sSQLExec = "INSERT INTO " + sTableName + "  VALUES(";
 
                 bOK = SkyDataUpDate(sSQLExec, sGet, true);
                 if (bOK)
@@ -81,7 +80,7 @@ namespace School_BLL.clsCertificate
             {
                 // The empty SET is filled by SkyDataUpDate from the entity fields when the flag is
                 // false.
-                sSQLExec = "UPDATE " + sTable + " SET WHERE iID=" + SqlID(sGet.iID);
+                sSQLExec = "UPDATE " + sTableName + " SET WHERE iID=" + SqlID(sGet.iID);
                 bOK = SkyDataUpDate(sSQLExec, sGet, false);
 
                 if (bOK)

@@ -52,13 +52,12 @@ namespace School_BLL.clsCourse
         {
             string sReturn = string.Empty;
             bool isPass = false;
-            string sTemp = sTableName;
             string sSQLUpdateDefaultCourse;
             // An empty or null iID selects insert; any other value updates that row, and a
             // non-numeric one updates iID 0.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQLUpdateDefaultCourse = "insert into " + sTemp + " set ";
+                sSQLUpdateDefaultCourse = "insert into " + sTableName + " set ";
                 isPass = SkyDataUpDate(sSQLUpdateDefaultCourse, sGet, true);
                 
                 if (isPass)
@@ -74,7 +73,7 @@ namespace School_BLL.clsCourse
             }
             else
             {
-                sSQLUpdateDefaultCourse = "update " + sTemp + " where iID = " + SqlNumber(sGet.iID);
+                sSQLUpdateDefaultCourse = "update " + sTableName + " where iID = " + SqlNumber(sGet.iID);
                 isPass = SkyDataUpDate(sSQLUpdateDefaultCourse, sGet, false);
 
                 if (isPass)

@@ -57,7 +57,6 @@ namespace School_BLL.clsCourse
 
             Boolean bRe = false;
 
-            String sT = sTableName;
 
             String sUpSQL;
 
@@ -65,7 +64,7 @@ namespace School_BLL.clsCourse
             // that id is updated.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sUpSQL = " INSERT INTO [" + sT + "] SELECT ";
+                sUpSQL = " INSERT INTO [" + sTableName + "] SELECT ";
 
                 bRe = SkyDataUpDate(sUpSQL, sGet, true);
 
@@ -83,7 +82,7 @@ namespace School_BLL.clsCourse
                 return sRe;
             }
 
-            sUpSQL = " UPDATE [" + sT + "] SET   WHERE iID = " + SqlNumber(sGet.iID);
+            sUpSQL = " UPDATE [" + sTableName + "] SET   WHERE iID = " + SqlNumber(sGet.iID);
             bRe = SkyDataUpDate(sUpSQL, sGet, false);
 
             if (bRe == true)

@@ -29,13 +29,12 @@ namespace School_BLL.clsEvaluation
         {
              string sRes = string.Empty;
             bool btemp = false;
-            string sTableNameTemp = sTableName;
             string sSQLTemp;
             // An empty or null iID means insert: the query matches no rows and SkyDataUpDate is
             // told to add one; otherwise the row with that iID is updated.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQLTemp  = @"SELECT * FROM  " + sTableNameTemp + @" WHERE 1<>1 ";
+                sSQLTemp  = @"SELECT * FROM  " + sTableName + @" WHERE 1<>1 ";
                 btemp = SkyDataUpDate(sSQLTemp, sGet, true);
                 if (btemp)
                 {
@@ -53,7 +52,7 @@ namespace School_BLL.clsEvaluation
             }
             else
             {
-                sSQLTemp = @"SELECT * FROM  " + sTableNameTemp + @" WHERE iID = '" + SqlValue(sGet.iID) + "'";
+                sSQLTemp = @"SELECT * FROM  " + sTableName + @" WHERE iID = '" + SqlValue(sGet.iID) + "'";
                 btemp = SkyDataUpDate(sSQLTemp, sGet, false);
                 if (btemp)
                 {

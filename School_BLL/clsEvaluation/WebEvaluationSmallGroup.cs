@@ -61,7 +61,6 @@ namespace School_BLL.clsEvaluation
         {
             string msg = string.Empty;
             bool bRes = false;
-            string sTable = sTableName;
             string strSql;
             if (sGet.iID == "" || sGet.iID == null)
             {
@@ -71,7 +70,7 @@ namespace School_BLL.clsEvaluation
                 {
                     return "该学号课程已经存在，请修改对应课程！学号：" + sGet.sSkySID + "不能重复";
                 }
-                strSql = "select * from " + sTable + " where 1=2 ";
+                strSql = "select * from " + sTableName + " where 1=2 ";
                 bRes = this.SkyDataUpDate(strSql, sGet, true);
                 if (bRes)
                 {
@@ -85,7 +84,7 @@ namespace School_BLL.clsEvaluation
             }
             else
             {
-                strSql = "select * from " + sTable + " where iID = '" + sGet.iID.Replace("'", "''") + "'";
+                strSql = "select * from " + sTableName + " where iID = '" + sGet.iID.Replace("'", "''") + "'";
                 bRes = this.SkyDataUpDate(strSql, sGet, false);
                 if (bRes)
                 {

@@ -46,14 +46,13 @@ namespace School_BLL.clsEvaluation
 			string sRes=string.Empty ;
             bool blRes = false;
 
-            string sTable = sTableName;
             string sSQL;
 
             // An empty or null iID means insert, with the true flag passed to SkyDataUpDate; any
             // other iID updates that row.
             if (sGet.iID=="" || sGet.iID==null)
             {
-                sSQL = "SELECT * FROM " + sTable;
+                sSQL = "SELECT * FROM " + sTableName;
                 blRes = SkyDataUpDate(sSQL, sGet, true);
                 if (blRes == true)
                 {
@@ -71,7 +70,7 @@ namespace School_BLL.clsEvaluation
                 long lID;
                 long.TryParse(sGet.iID, out lID);
                 // If the iID does not parse it becomes 0, so the update targets iID=0.
-                sSQL = "SELECT * FROM " + sTable +" WHERE iID="+lID.ToString();
+                sSQL = "SELECT * FROM " + sTableName +" WHERE iID="+lID.ToString();
                 blRes = SkyDataUpDate(sSQL, sGet, false);
                 if (blRes == true)
                 {

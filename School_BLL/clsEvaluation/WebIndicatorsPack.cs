@@ -66,7 +66,6 @@ namespace School_BLL.clsEvaluation
         {
             string sErr = string.Empty;
             bool bOK = false;
-            string sTable = sTableName;
             string sSQLExec;
             // An empty or null iID means a new record; any other value means an update of that
             // row.
@@ -83,7 +82,7 @@ namespace School_BLL.clsEvaluation
                 }
                 // The statement is left open on purpose; SkyDataUpDate is given the entity and an
                 // insert flag of true to complete it.
-                sSQLExec = "insert into " + sTable + "  values(";
+                sSQLExec = "insert into " + sTableName + "  values(";
 
                 bOK = SkyDataUpDate(sSQLExec, sGet, true);
                 if (bOK)
@@ -100,7 +99,7 @@ namespace School_BLL.clsEvaluation
             {
                 // The SET clause is left empty here; SkyDataUpDate with the flag false fills it
                 // from the entity.
-                sSQLExec = "update " + sTable + " set  where iID=" + SqlID(sGet.iID);
+                sSQLExec = "update " + sTableName + " set  where iID=" + SqlID(sGet.iID);
                 bOK = SkyDataUpDate(sSQLExec, sGet, false);
                 if (bOK)
                 {

@@ -35,14 +35,13 @@ namespace School_BLL.clsExamPlan
         {
             string sReturn = string.Empty;
             bool isPass = false;
-            string sTemp = sTableName;
             string sSQLUpdateExamPlan;
 
             // An empty or null iID selects insert; any other value updates that row, and a
             // non-numeric one updates iID 0.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQLUpdateExamPlan = "insert into " + sTemp + " set ";
+                sSQLUpdateExamPlan = "insert into " + sTableName + " set ";
                 isPass = SkyDataUpDate(sSQLUpdateExamPlan, sGet, true);
 
                 if (isPass)
@@ -59,7 +58,7 @@ namespace School_BLL.clsExamPlan
             }
             else
             {
-                sSQLUpdateExamPlan = "update " + sTemp + " where iID = " + SqlNumber(sGet.iID);
+                sSQLUpdateExamPlan = "update " + sTableName + " where iID = " + SqlNumber(sGet.iID);
                 isPass = SkyDataUpDate(sSQLUpdateExamPlan, sGet, false);
                 if (isPass)
                 {

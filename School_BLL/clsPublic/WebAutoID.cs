@@ -40,13 +40,12 @@ namespace School_BLL.clsPublic
             bool IsSucc = false;
             string sSQL;
 
-            string sTableNameTT = sTableName;
 
 
             if (sGet.iID == "" || sGet.iID == null)
             {
                 //新增
-                sSQL = "insert into " + sTableNameTT + " ";
+                sSQL = "insert into " + sTableName + " ";
                 sSQL += " (skyID,skyName,skyID_Length,skyID_Type,skyID_date,skyID_FirstSeries,skyID_ID,skyID_SecondSeries,skyID_numbers,skyingUserID,CWriteDateTime,skyMemo,isInitID)";
                 sSQL += " values ";
                 sSQL += "(@skyID,@skyName,@skyID_Length,@skyID_Type,@skyID_date,@skyID_FirstSeries,@skyID_ID,@skyID_SecondSeries,@skyID_numbers,@skyingUserID,getdate(),@skyMemo,@isInitID)";
@@ -65,7 +64,7 @@ namespace School_BLL.clsPublic
             else
             {
                 //修改
-                sSQL = "Update " + sTableNameTT + " set " +
+                sSQL = "Update " + sTableName + " set " +
                     "skyName  =@skyName,skyID_Length=@skyID_Length,skyID_Type=@skyID_Type,skyID_date=@skyID_date," +
                     "skyID_FirstSeries=@skyID_FirstSeries,skyID_ID=@skyID_ID,skyID_SecondSeries=@skyID_SecondSeries," +
                     "skyID_numbers=@skyID_numbers,skyingUserID=@skyingUserID,CWriteDateTime=getdate(),skyMemo= @skyMemo,isInitID=@isInitID where iID='" + sGet.iID.Replace("'", "''") + "'";

@@ -45,12 +45,11 @@ namespace School_BLL.clsPublic
         {
             string sReault = string.Empty;
             bool bResult = false;
-            string sAddTableName = sTableName;
 
             string sSQL;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185060) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185092);
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185060) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185092);
                 bResult = this.SkyDataUpDate(sSQL, sGet, true);
 
                 if (bResult)
@@ -65,7 +64,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185168) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185200) + sGet.iID;
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185168) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185200) + sGet.iID;
                 bResult = this.SkyDataUpDate(sSQL, sGet, false);
                 if (bResult)
                 {

@@ -72,12 +72,11 @@ namespace School_BLL.clsPublic
             string sErr = string.Empty;
             bool bOK = false;
 
-            string sTable = sTableName;
             string sSQLExec;
             // An empty or null iID inserts; otherwise the row with that id is updated.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQLExec = "INSERT INTO " + sTable + "  VALUES(";
+                sSQLExec = "INSERT INTO " + sTableName + "  VALUES(";
 
                 bOK = SkyDataUpDate(sSQLExec, sGet, true);
                 if (bOK)
@@ -92,7 +91,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQLExec = "UPDATE " + sTable + " SET WHERE iID=" + SqlID(sGet.iID);
+                sSQLExec = "UPDATE " + sTableName + " SET WHERE iID=" + SqlID(sGet.iID);
                 bOK = SkyDataUpDate(sSQLExec, sGet, false);
 
                 if (bOK)

@@ -59,7 +59,6 @@ namespace School_BLL.clsPublic
 
             Boolean bRe = false;
 
-            String sT = sTableName;
 
             String sUpSQL;
 
@@ -69,7 +68,7 @@ namespace School_BLL.clsPublic
             {
                 // The statement ends at SELECT. SkyDataUpDate is given the entity and true for the
                 // insert path, and its result alone decides the message.
-                sUpSQL = " INSERT INTO [" + sT + "] SELECT ";
+                sUpSQL = " INSERT INTO [" + sTableName + "] SELECT ";
 
                 bRe = SkyDataUpDate(sUpSQL, sGet, true);
 
@@ -89,7 +88,7 @@ namespace School_BLL.clsPublic
 
             // The SET clause is left empty here. SkyDataUpDate gets the entity with false, and a
             // failure is reported as a likely duplicate.
-            sUpSQL = " UPDATE [" + sT + "] SET   WHERE iID = " + SqlNumber(sGet.iID);
+            sUpSQL = " UPDATE [" + sTableName + "] SET   WHERE iID = " + SqlNumber(sGet.iID);
             bRe = SkyDataUpDate(sUpSQL, sGet, false);
 
             if (bRe == true)

@@ -69,13 +69,12 @@ namespace School_BLL.clsPublic
         {
             string tR = string.Empty;
             bool bResult = false;
-            string tabName = sTableName;
             string sql;
             // An empty or null iID means a new record; any other value updates the row with that
             // iID.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sql = "INSERT INTO [" + tabName + "]  SELECT * FROM  dbo.F_UpdateModeByObj('iID','" + tabName + "') ";
+                sql = "INSERT INTO [" + sTableName + "]  SELECT * FROM  dbo.F_UpdateModeByObj('iID','" + sTableName + "') ";
                 // The third argument true marks this call as the insert path; the update call
                 // below leaves it out.
                 bResult = SkyDataUpDate(sql, sGet, true);
@@ -91,7 +90,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sql = "UPDATE [" + tabName + "]  SET  dbo.F_UpdateModeByObj('iID','" + tabName + "')   WHERE iID='" + SkySqlText(sGet.iID) + "'";
+                sql = "UPDATE [" + sTableName + "]  SET  dbo.F_UpdateModeByObj('iID','" + sTableName + "')   WHERE iID='" + SkySqlText(sGet.iID) + "'";
                 bResult = SkyDataUpDate(sql, sGet, false);
                 if (bResult)
                 {

@@ -41,13 +41,12 @@ namespace School_BLL.clsPublic
             bool IsSucc = false;
             string sSQL;
 
-            string sTableNameTT = sTableName;
 
 
             if (sGet.iID == "" || sGet.iID == null)
             {
                 //新增
-                sSQL = "insert into " + sTableNameTT + " ";
+                sSQL = "insert into " + sTableName + " ";
                 sSQL += " (skyName,skyIP,skyLoginTime,skyLoginInfo,skyLoginType,skyMemo)";
                 sSQL += " values ";
                 sSQL += "(@skyName,@skyIP,@skyLoginTime,@skyLoginInfo,@skyLoginType,@skyMemo)";
@@ -64,7 +63,7 @@ namespace School_BLL.clsPublic
             else
             {
                 //修改
-                sSQL = "Update " + sTableNameTT + " set skyName  =@skyName,skyIP  =@skyIP,skyLoginTime  =@skyLoginTime,skyLoginInfo  =@skyLoginInfo,skyLoginType  =@skyLoginType,skyMemo  =@skyMemo where iID='" + sGet.iID.Replace("'", "''") + "'";
+                sSQL = "Update " + sTableName + " set skyName  =@skyName,skyIP  =@skyIP,skyLoginTime  =@skyLoginTime,skyLoginInfo  =@skyLoginInfo,skyLoginType  =@skyLoginType,skyMemo  =@skyMemo where iID='" + sGet.iID.Replace("'", "''") + "'";
                 IsSucc = SkyDataUpDate(sSQL, sGet, false);
 
                 if (IsSucc == true)

@@ -111,10 +111,9 @@ namespace School_BLL.clsPublic
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataTable BasicGetMenuDT()
         {
-            string sTable = sTableName;
             string sSQL;
 
-            sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188086) + sTable.ToString() + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188118);
+            sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188086) + sTableName.ToString() + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188118);
             System.Data.DataTable dt = SkyDataCreateDT(sSQL);
 
             return dt;
@@ -124,10 +123,9 @@ namespace School_BLL.clsPublic
         public void BasicGetMenuByID(string sID, ref School_Entity.S_SkyMenu sGet)
         {
 
-            string sTable = sTableName;
             string sSQL;
 
-            sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188214) + sTable.ToString() + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188246) + Convert.ToInt64(sID);
+            sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188214) + sTableName.ToString() + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188246) + Convert.ToInt64(sID);
             System.Data.DataTable dt = SkyDataCreateDT(sSQL);
 
             if (dt.Rows.Count > 0)
@@ -150,13 +148,12 @@ namespace School_BLL.clsPublic
         {
             string sReturn = string.Empty;
             bool b;
-            string sTable = sTableName;
             string sSQL;
 
             if (bAdd)
             {
                 // Insert
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188422) + sTable + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188450) + sGet.iID +
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188422) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188450) + sGet.iID +
                                 pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188624) + sGet.iparentID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188630) + SqlText(sGet.smName) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188638) + sGet.ishowID +
                                 pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188646) + SqlText(sGet.smToolTip) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188654) + SqlText(sGet.smUrl) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188664) + SqlText(sGet.smTarget) +
                                 pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188674) + sGet.imExpand + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188682) + SqlText(sGet.smIOpen) + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188690) + SqlText(sGet.smIClose) +
@@ -174,7 +171,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188756) + sTable + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188788) + Convert.ToInt64(sGet.iID);
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188756) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188788) + Convert.ToInt64(sGet.iID);
                 b = SkyDataUpDate(sSQL, sGet, false);
                 if (b == true)
                 {
@@ -192,8 +189,7 @@ namespace School_BLL.clsPublic
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string BasicDeleteMenuByID(string sID)
         {
-            string sTable = sTableName;
-            string sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188852) + sTable + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188870) + Convert.ToInt64(sID);
+            string sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188852) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(188870) + Convert.ToInt64(sID);
             int nDel = SkyDataSQLOpr(sSQL);
             if (nDel == 0)
             {

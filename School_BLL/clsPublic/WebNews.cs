@@ -57,14 +57,13 @@ namespace School_BLL.clsPublic
             //结果
             bool Results = false;
             //表名
-            String sTName = sTableName;
             //SQL语句
             String sSQL;
 
             //根据ID判断是否为新记录
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQL = "select * from " + sTName;
+                sSQL = "select * from " + sTableName;
                 //执行操作过程，添加
                 Results = this.SkyDataUpDate(sSQL, sGet, true); //添加
                 if (Results == true)
@@ -83,7 +82,7 @@ namespace School_BLL.clsPublic
             else
             {
                 //直接修改
-                sSQL = "select * from " + sTName + " where iID=" + SkySqlNumber(sGet.iID);
+                sSQL = "select * from " + sTableName + " where iID=" + SkySqlNumber(sGet.iID);
                 //执行操作过程，更新
                 Results = this.SkyDataUpDate(sSQL, sGet, false); //非添加
                 //成功

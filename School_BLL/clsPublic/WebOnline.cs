@@ -50,7 +50,6 @@ namespace School_BLL.clsPublic
         {
             string sReturn = string.Empty;
             bool isPass = false;
-            string sTemp = sTableName;
             // Runs before the lookup so a row already removed here, by session or by age, is
             // inserted again below rather than updated.
             BasicDeleteOnlineBySessionID(sGet.sSessionID);
@@ -65,7 +64,7 @@ namespace School_BLL.clsPublic
             // An empty or null iID means no row was found for this user, so a new row is inserted.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQLUpdateOnline = "insert into " + sTemp + " set ";
+                sSQLUpdateOnline = "insert into " + sTableName + " set ";
                 isPass = SkyDataUpDate(sSQLUpdateOnline, sGet, true);
 
                 if (isPass)
@@ -80,7 +79,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQLUpdateOnline = "update " + sTemp + " where iID = " + SqlNumber(sGet.iID);
+                sSQLUpdateOnline = "update " + sTableName + " where iID = " + SqlNumber(sGet.iID);
                 isPass = SkyDataUpDate(sSQLUpdateOnline, sGet, false);
                 
                 if (isPass)

@@ -59,11 +59,10 @@ namespace School_BLL.clsPublic
         {
             string sMsg = string.Empty;
             bool bFlage = false;
-            string tableName = sTableName;         
             // An empty or null iID means insert. Otherwise the row with that ID is updated.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                string cmd = "INSERT INTO " + tableName + "([iSchoolID],[sSchoolName],[iDID],[sDName],[sPName],[iPoint])" + " SELECT @iSchoolID,@sSchoolName,@iDID,@sDName,@sPName,@iPoint";
+                string cmd = "INSERT INTO " + sTableName + "([iSchoolID],[sSchoolName],[iDID],[sDName],[sPName],[iPoint])" + " SELECT @iSchoolID,@sSchoolName,@iDID,@sDName,@sPName,@iPoint";
                 bFlage = SkyDataUpDate(cmd, sGet, true);
                 if (bFlage)
                 {
@@ -80,7 +79,7 @@ namespace School_BLL.clsPublic
             else {
                 // Every listed column is overwritten on update, including fields left empty in the
                 // entity.
-                string cmd = "UPDATE " + tableName + " SET [iSchoolID]=@iSchoolID,[sSchoolName]=@sSchoolName,[iDID]=@iDID,[sDName]=@sDName,[sPName]=@sPName,[iPoint]=@iPoint WHERE iID ='" + sGet.iID.Replace("'", "''") + "'";
+                string cmd = "UPDATE " + sTableName + " SET [iSchoolID]=@iSchoolID,[sSchoolName]=@sSchoolName,[iDID]=@iDID,[sDName]=@sDName,[sPName]=@sPName,[iPoint]=@iPoint WHERE iID ='" + sGet.iID.Replace("'", "''") + "'";
                 bFlage = SkyDataUpDate(cmd, sGet, false);
                 if (bFlage)
                 {

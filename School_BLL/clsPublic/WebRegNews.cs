@@ -29,12 +29,11 @@ namespace School_BLL.clsPublic
         {
             string sReault = string.Empty;
             bool bResult = false;
-            string sAddTableName = sTableName;
 
             string sSQL;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184684) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184716);
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184684) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184716);
                 bResult = this.SkyDataUpDate(sSQL, sGet, true);
 
                 if (bResult)
@@ -49,7 +48,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184796) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184828) + System.Convert.ToInt64(sGet.iID);
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184796) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(184828) + System.Convert.ToInt64(sGet.iID);
                 bResult = this.SkyDataUpDate(sSQL, sGet, false);
                 if (bResult)
                 {

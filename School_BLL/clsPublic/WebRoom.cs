@@ -71,11 +71,10 @@ namespace School_BLL.clsPublic
         {
             string sMsg = string.Empty;
             bool bFlage = false;
-            string tableName = sTableName;         
             // An empty or null iID means insert. Otherwise the row with that ID is updated.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                string cmd = "INSERT INTO " + tableName + "([sName],[iDID])" + " SELECT @sName,@iDID";
+                string cmd = "INSERT INTO " + sTableName + "([sName],[iDID])" + " SELECT @sName,@iDID";
                 bFlage = SkyDataUpDate(cmd, sGet, true);
                 if (bFlage)
                 {
@@ -89,7 +88,7 @@ namespace School_BLL.clsPublic
                 }
             }
             else {
-                string cmd = "UPDATE " + tableName + " SET [sName]=@sName,[iDID]=@iDID WHERE iID ='" + sGet.iID.Replace("'", "''") + "'";
+                string cmd = "UPDATE " + sTableName + " SET [sName]=@sName,[iDID]=@iDID WHERE iID ='" + sGet.iID.Replace("'", "''") + "'";
                 bFlage = SkyDataUpDate(cmd, sGet, false);
                 if (bFlage)
                 {

@@ -48,7 +48,6 @@ namespace School_BLL.clsPublic
         {
             string sReturn = string.Empty;
             bool bOk = false;
-            string sName = sTableName;
             string sSQL;
             if (sGet.iID == "" || sGet.iID == null)
             {
@@ -56,7 +55,7 @@ namespace School_BLL.clsPublic
 
                 // An empty or null iID means insert; any other value updates the row with that
                 // iID.
-                sSQL = "INSERT INTO " + sName + "(";
+                sSQL = "INSERT INTO " + sTableName + "(";
                 bOk = SkyDataUpDate(sSQL, sGet, true);
                 if (bOk == true)
                 {
@@ -77,7 +76,7 @@ namespace School_BLL.clsPublic
 
                 // The SET list is left empty here; SkyDataUpDate with false as the last argument
                 // is given this statement to run as an update.
-                sSQL = "UPDATE " + sName + " SET " + " WHERE iID = '" + SqlText(sGet.iID) + "'";
+                sSQL = "UPDATE " + sTableName + " SET " + " WHERE iID = '" + SqlText(sGet.iID) + "'";
                 bOk = SkyDataUpDate(sSQL, sGet, false);
                 if (bOk == true)
                 {

@@ -69,7 +69,6 @@ namespace School_BLL.clsPublic
         {
             string sErr = "";
             bool bExecute = false;
-            string sTrim = sTableName;
             string sUpdate;
 
             #region ★判別為 0  則做新增動作
@@ -79,7 +78,7 @@ namespace School_BLL.clsPublic
             {
                 // The 1<>1 condition returns no rows, giving only the column layout for the
                 // insert.
-                sUpdate = @"select *  from " + sTrim + @" where 1<>1";
+                sUpdate = @"select *  from " + sTableName + @" where 1<>1";
                 bExecute = SkyDataUpDate(sUpdate, sGet, true);
 
                 if (bExecute == true)
@@ -103,7 +102,7 @@ namespace School_BLL.clsPublic
                 int iID;
                 // A non-numeric iID becomes 0, so the update targets the row with iID=0.
                 int.TryParse(sGet.iID, out iID);
-                sUpdate = @"select *  from " + sTrim + @" where iID=" + iID;
+                sUpdate = @"select *  from " + sTableName + @" where iID=" + iID;
                 bExecute = SkyDataUpDate(sUpdate, sGet, false);
 
                 if (bExecute == true)

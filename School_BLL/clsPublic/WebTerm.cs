@@ -50,12 +50,11 @@ namespace School_BLL.clsPublic
         {
             string sReault = string.Empty;
             bool bResult = false;
-            string sAddTableName = sTableName;
 
             string sSQL;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185884) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185916);
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185884) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185916);
                 bResult = this.SkyDataUpDate(sSQL, sGet, true);
 
                 if (bResult)
@@ -70,7 +69,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185992) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186024) + Convert.ToInt64(sGet.iID);
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(185992) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186024) + Convert.ToInt64(sGet.iID);
                 bResult = this.SkyDataUpDate(sSQL, sGet, false);
                 if (bResult)
                 {
@@ -104,18 +103,17 @@ namespace School_BLL.clsPublic
         {
             string sReault = string.Empty;
             bool bResult = false;
-            string sAddTableName = sTableName;
 
             try {
                 string sSQL;
 
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186100) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186118);
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186100) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186118);
                 this.SkyDataSQLOpr(sSQL);
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186154) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186172) + Convert.ToInt64(sIsDefault);
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186154) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186172) + Convert.ToInt64(sIsDefault);
                 this.SkyDataSQLOpr(sSQL);
 
 
-                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186228) + sAddTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186274) + Convert.ToInt64(sIsDefault);
+                sSQL = pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186228) + sTableName + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186274) + Convert.ToInt64(sIsDefault);
                 string sID = this.SkyDataSQLExecuteScalar(sSQL);
 
                 this.SkyWriteLog(SkyWriteLog_FuncID.School_Term, SkyWriteLog_OprType.Modify, pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186298), pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186310), sID + pLUQt2sXq9QjOdNoWO.T9odyqkJTabHacJJ6D.rhAKPiOA5(186322) + sIsDefault, sSQL, sUserID);

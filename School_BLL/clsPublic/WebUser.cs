@@ -61,14 +61,13 @@ namespace School_BLL.clsPublic
         {
             string sMsg = string.Empty;
             bool bFlage = false;
-            string tableName = sTableName;         
             // An empty or null iID means a new user and an insert. Anything else means an update
             // of that ID.
             if (sGet.iID == "" || sGet.iID == null)
             {
                 // The password is written exactly as it is held in the entity. Nothing here
                 // transforms it.
-                string cmd = "INSERT INTO " + tableName + "([sName],[sPassword],[sPhone],[sEmail],[iDID],[sUserManaul],[sSystemMessage])" + " SELECT @sName,@sPassword,@sPhone,@sEmail,@iDID,@sUserManaul,@sSystemMessage";
+                string cmd = "INSERT INTO " + sTableName + "([sName],[sPassword],[sPhone],[sEmail],[iDID],[sUserManaul],[sSystemMessage])" + " SELECT @sName,@sPassword,@sPhone,@sEmail,@iDID,@sUserManaul,@sSystemMessage";
                 bFlage = SkyDataUpDate(cmd, sGet, true);
                 if (bFlage)
                 {
@@ -85,7 +84,7 @@ namespace School_BLL.clsPublic
             else {
                 // An update overwrites every listed column, so unset entity fields are written as
                 // they are.
-                string cmd = "UPDATE " + tableName + " SET [sName]=@sName,[sPassword]=@sPassword,[sPhone]=@sPhone,[sEmail]=@sEmail,[iDID]=@iDID,[sUserManaul]=@sUserManaul,[sSystemMessage]=@sSystemMessage WHERE iID ='" + sGet.iID.Replace("'", "''") + "'";
+                string cmd = "UPDATE " + sTableName + " SET [sName]=@sName,[sPassword]=@sPassword,[sPhone]=@sPhone,[sEmail]=@sEmail,[iDID]=@iDID,[sUserManaul]=@sUserManaul,[sSystemMessage]=@sSystemMessage WHERE iID ='" + sGet.iID.Replace("'", "''") + "'";
                 bFlage = SkyDataUpDate(cmd, sGet, false);
                 if (bFlage)
                 {

@@ -55,11 +55,10 @@ namespace School_BLL.clsResults
         {
             string sOut = string.Empty;
             bool bY = false;
-            string sTN = sTableName;
             string sSQL2;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQL2 = "SELECT TOP 0 * FROM " + sTN;
+                sSQL2 = "SELECT TOP 0 * FROM " + sTableName;
                 bY = this.SkyDataUpDate(sSQL2, sGet, true);
                 if (bY)
                 {
@@ -76,7 +75,7 @@ namespace School_BLL.clsResults
             }
             else
             {
-                sSQL2 = "SELECT TOP 1 * FROM " + sTN + " where iID ='" + SafeSql(sGet.iID) + "'";
+                sSQL2 = "SELECT TOP 1 * FROM " + sTableName + " where iID ='" + SafeSql(sGet.iID) + "'";
                 bY = this.SkyDataUpDate(sSQL2, sGet, false);
                 if (bY)
                 {

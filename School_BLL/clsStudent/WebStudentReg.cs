@@ -113,7 +113,6 @@ namespace School_BLL.clsStudent
             bool Results = false;
 
             //表名
-            String sTName = sTableName;
             //SQL语句
             String sSQL;
 
@@ -121,12 +120,12 @@ namespace School_BLL.clsStudent
             if (sGet.iID == "" || sGet.iID == null)
             {
                 //检查账号是否存在
-                sSQL = "select count(sUserID) from " + sTName + " where sUserID='" + SkySqlText(sGet.sUserID) + "'";
+                sSQL = "select count(sUserID) from " + sTableName + " where sUserID='" + SkySqlText(sGet.sUserID) + "'";
 
                 if (this.SkyDataSQLExecuteScalar(sSQL) == "0")
                 {
                     //账号不存在
-                    sSQL = "select * from " + sTName;
+                    sSQL = "select * from " + sTableName;
                     //执行操作过程，添加
                     Results = this.SkyDataUpDate(sSQL, sGet, true); //添加
                     if (Results == true)
@@ -151,7 +150,7 @@ namespace School_BLL.clsStudent
             else
             {
                 //直接修改
-                sSQL = "select * from " + sTName + " where iID=" + SkySqlNumber(sGet.iID);
+                sSQL = "select * from " + sTableName + " where iID=" + SkySqlNumber(sGet.iID);
 
                 //执行操作过程，更新
                 Results = this.SkyDataUpDate(sSQL, sGet, false); //非添加
@@ -190,18 +189,17 @@ namespace School_BLL.clsStudent
             bool Results = false;
 
             //表名
-            String sTName = sTableName;
 
             //根据ID判断是否为新记录
             if (sGet.iID == "" || sGet.iID == null)
             {
-                String sSQL = "select * from " + sTName;
+                String sSQL = "select * from " + sTableName;
                 //执行操作过程，添加
                 Results = this.SkyDataUpDate(sSQL, sGet, true); //添加
                 if (Results == true)
                 {
                     //获取IID
-                    sSQL = "select iID from " + sTName + " where sUserID='" + SkySqlText(sGet.sUserID) + "'";
+                    sSQL = "select iID from " + sTableName + " where sUserID='" + SkySqlText(sGet.sUserID) + "'";
                     ReturnValue = this.SkyDataSQLExecuteScalar(sSQL);
                     //写日志
                     SkyWriteLog(SkyWriteLog_FuncID.学生注册, SkyWriteLog_OprType.添加, "", "", sUserID);
@@ -337,11 +335,10 @@ namespace School_BLL.clsStudent
             bool bResult = false;
 
             //表名
-            String sTName = sTableName;
 
             if (sGet.iID == "" || sGet.iID == null)
             {
-                String sSQL = "select * from " + sTName;
+                String sSQL = "select * from " + sTableName;
 
                 //执行操作过程，添加
                 bResult = this.SkyDataUpDate(sSQL, sGet, true); //添加

@@ -85,7 +85,6 @@ namespace School_BLL.clsStudent
         {
             string sReturn = string.Empty;
             bool bOk = false;
-            string sName = sTableName;
             string sSQL;
             // With no iID, the user ID decides between insert and update: an existing sUserName is
             // updated by name rather than inserted twice.
@@ -93,10 +92,10 @@ namespace School_BLL.clsStudent
             {
                 // The lookup compares sUserName against sGet.sUserID, so the two fields must hold
                 // the same value for this check to match.
-                sSQL = "SELECT count(iID) FROM " + sName + " Where sUserName = '" + SqlText(sGet.sUserID) + "'";
+                sSQL = "SELECT count(iID) FROM " + sTableName + " Where sUserName = '" + SqlText(sGet.sUserID) + "'";
                 if (SkyDataSQLExecuteScalar(sSQL) == "0")
                 {
-                    sSQL = "INSERT INTO " + sName + "(";
+                    sSQL = "INSERT INTO " + sTableName + "(";
                     // The SQL passed in is only the statement head; the final flag selects insert
                     // mode for SkyDataUpDate.
                     bOk = SkyDataUpDate(sSQL, sGet, true);
@@ -114,7 +113,7 @@ namespace School_BLL.clsStudent
                 }
                 else
                 {
-                    sSQL = "UPDATE " + sName + " SET " +
+                    sSQL = "UPDATE " + sTableName + " SET " +
               " WHERE sUserName = '" + SqlText(sGet.sUserID) + "'";
                     bOk = SkyDataUpDate(sSQL, sGet, false);
                     if (bOk == true)
@@ -133,7 +132,7 @@ namespace School_BLL.clsStudent
             else
             {
 
-                sSQL = "UPDATE " + sName + " SET " +
+                sSQL = "UPDATE " + sTableName + " SET " +
               " WHERE iID = '" + SqlText(sGet.iID) + "'";
                 bOk = SkyDataUpDate(sSQL, sGet, false);
                 if (bOk == true)
@@ -214,18 +213,17 @@ namespace School_BLL.clsStudent
         public bool BasicUpdateTeacherAutoAddOne(S_SkyTeacher sGet, string sUserID)
         {
             bool bOk = false;
-            string sName = sTableName;
             // Only a record with an empty or null iID is inserted; one with an iID returns false
             // and is counted as failed without being written.
             if (sGet.iID == "" || sGet.iID == null)
             {
                 string sSQL;
-                sSQL = "SELECT count(iID) FROM " + sName + " Where sUserName = '" + SqlText(sGet.sUserID) + "'";
+                sSQL = "SELECT count(iID) FROM " + sTableName + " Where sUserName = '" + SqlText(sGet.sUserID) + "'";
                 // An existing user name is logged as a duplicate and returns false, so a rerun
                 // over the same range reports those numbers as failures.
                 if (SkyDataSQLExecuteScalar(sSQL) == "0")
                 {
-                    sSQL = "INSERT INTO " + sName + "(";
+                    sSQL = "INSERT INTO " + sTableName + "(";
                     bOk = SkyDataUpDate(sSQL, sGet, true);
                     if (bOk == true)
                     {

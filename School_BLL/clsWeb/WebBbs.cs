@@ -74,13 +74,12 @@ namespace School_BLL.clsWeb
         {
             string sOut = string.Empty;
             bool bY = false;
-            string sTN = sTableName;
             string sSQL2;
             // A null or empty iID means a new row: TOP 0 fetches only the schema, and the true
             // flag asks SkyDataUpDate to add.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQL2 = "SELECT TOP 0 * FROM " + sTN;
+                sSQL2 = "SELECT TOP 0 * FROM " + sTableName;
                 bY = this.SkyDataUpDate(sSQL2, sGet, true);
                 if (bY)
                 {
@@ -96,7 +95,7 @@ namespace School_BLL.clsWeb
             {
                 // Otherwise the single row with that iID is loaded and updated; the returned text
                 // reports success or failure.
-                sSQL2 = "SELECT TOP 1 * FROM " + sTN + " where iID ='" + SafeSql(sGet.iID) + "'";
+                sSQL2 = "SELECT TOP 1 * FROM " + sTableName + " where iID ='" + SafeSql(sGet.iID) + "'";
                 bY = this.SkyDataUpDate(sSQL2, sGet, false);
                 if (bY)
                 {

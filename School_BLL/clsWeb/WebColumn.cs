@@ -78,12 +78,11 @@ namespace School_BLL.clsWeb
         {
             string tR = string.Empty;
             bool bResult = false;
-            string tabName = sTableName;
             string sql;
 
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sql = @"INSERT INTO " + tabName + " SELECT * FROM  dbo.F_UpdateModeByObj('iID','" + tabName + "') ";
+                sql = @"INSERT INTO " + sTableName + " SELECT * FROM  dbo.F_UpdateModeByObj('iID','" + sTableName + "') ";
                 bResult = SkyDataUpDate(sql, sGet, true);
                 if (bResult)
                 {
@@ -97,7 +96,7 @@ namespace School_BLL.clsWeb
             }
             else
             {
-                sql = @"UPDATE " + @tabName + "  SET  dbo.F_UpdateModeByObj('iID','" + tabName + "')  WHERE iID='" + SkySqlText(sGet.iID) + "'";
+                sql = @"UPDATE " + @sTableName + "  SET  dbo.F_UpdateModeByObj('iID','" + sTableName + "')  WHERE iID='" + SkySqlText(sGet.iID) + "'";
                 bResult = SkyDataUpDate(sql, sGet);
                 if (bResult)
                 {

@@ -57,7 +57,6 @@ namespace School_BLL.clsWeb
 			string sRes=string.Empty ;
             bool blRes = false;
 
-            string sTable = sTableName;
             string sSQL;
             // A non-empty iID updates the existing row; an empty or null iID goes to the other
             // branch and adds a new row.
@@ -65,7 +64,7 @@ namespace School_BLL.clsWeb
             {
                 long lID;
                 long.TryParse(sGet.iID, out lID);
-                sSQL = "SELECT * FROM " + sTable + " WHERE iID=" + lID.ToString();
+                sSQL = "SELECT * FROM " + sTableName + " WHERE iID=" + lID.ToString();
                 // The third argument of SkyDataUpDate is false for an update and true for an
                 // insert.
                 blRes = SkyDataUpDate(sSQL, sGet, false);
@@ -85,7 +84,7 @@ namespace School_BLL.clsWeb
             {
                 // Inserts select the whole table, presumably so the data layer has the column
                 // schema for a new row.
-                sSQL = "SELECT * FROM " + sTable;
+                sSQL = "SELECT * FROM " + sTableName;
                 blRes = SkyDataUpDate(sSQL, sGet, true);
                 if (blRes == true)
                 {

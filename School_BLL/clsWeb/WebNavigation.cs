@@ -45,11 +45,10 @@ namespace School_BLL.clsWeb
         {
             string Msg = string.Empty;
             bool flag = false;
-            string TabName = sTableName;
             string sql;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sql = @"select * from " + TabName + @" where 1=0";
+                sql = @"select * from " + sTableName + @" where 1=0";
                 flag = SkyDataUpDate(sql, sGet, true);
                 if (flag == true)
                 {
@@ -68,7 +67,7 @@ namespace School_BLL.clsWeb
                 long iID;
                 if (long.TryParse(sGet.iID, out iID))
                 {
-                    sql = @"select * from " + TabName + @" where iID=" + iID;
+                    sql = @"select * from " + sTableName + @" where iID=" + iID;
                     flag = SkyDataUpDate(sql, sGet, false);
                 }
                 if (flag == true)

@@ -52,11 +52,10 @@ namespace School_BLL.clsWeb
         {
             string msg = string.Empty;
             bool bRes = false;
-            string sTable = sTableName;
             string strSql;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                strSql = "select * from " + sTable + " where 1=2 ";
+                strSql = "select * from " + sTableName + " where 1=2 ";
                 bRes = this.SkyDataUpDate(strSql, sGet, true);
                 if (bRes)
                 {
@@ -70,7 +69,7 @@ namespace School_BLL.clsWeb
             }
             else
             {
-                strSql = "select * from " + sTable + " where iID = '" + sGet.iID.Replace("'", "''") + "'";
+                strSql = "select * from " + sTableName + " where iID = '" + sGet.iID.Replace("'", "''") + "'";
                 bRes = this.SkyDataUpDate(strSql, sGet, false);
                 if (bRes)
                 {

@@ -93,14 +93,13 @@ namespace School_BLL.clsWeb
         {
             string sMsg = "";
             bool bFlage = false;
-            string tableName = sTableName;         
             // A missing or empty iID marks a new row, so insert. Any other value updates the row
             // with that ID.
             if (sGet.iID == "" || sGet.iID == null)
             {
                 // The ID column is not listed, so the database assigns it. Values are passed as
                 // parameters taken from the entity, not concatenated.
-                string cmd = "INSERT INTO " + tableName + "([sType],[sName],[iSort],[iPID],[sUserMessage],[sSystemMassege])" + " SELECT @sType,@sName,@iSort,@iPID,@sUserMessage,@sSystemMassege";
+                string cmd = "INSERT INTO " + sTableName + "([sType],[sName],[iSort],[iPID],[sUserMessage],[sSystemMassege])" + " SELECT @sType,@sName,@iSort,@iPID,@sUserMessage,@sSystemMassege";
                 bFlage = SkyDataUpDate(cmd, sGet, true);
                 if (bFlage)
                 {
@@ -117,7 +116,7 @@ namespace School_BLL.clsWeb
             else {
                 // Only the key is concatenated, with quotes doubled. A key that matches no row
                 // leaves the table unchanged.
-                string cmd = "UPDATE " + tableName + " SET [sType]=@sType,[sName]=@sName,[iSort]=@iSort,[iPID]=@iPID,[sUserMessage]=@sUserMessage,[sSystemMassege]=@sSystemMassege WHERE iID ='" + sGet.iID.Replace("'", "''") + "'";
+                string cmd = "UPDATE " + sTableName + " SET [sType]=@sType,[sName]=@sName,[iSort]=@iSort,[iPID]=@iPID,[sUserMessage]=@sUserMessage,[sSystemMassege]=@sSystemMassege WHERE iID ='" + sGet.iID.Replace("'", "''") + "'";
                 bFlage = SkyDataUpDate(cmd, sGet, false);
                 if (bFlage)
                 {

@@ -51,13 +51,12 @@ namespace School_BLL.clsWebForm
         {
             string sOut = string.Empty;
             bool bY = false;
-            string sTN = sTableName;
             string sSQL2;
             // A null or empty iID means insert: TOP 0 gives only the column layout for the new
             // row.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQL2 = "SELECT TOP 0 * FROM " + sTN;
+                sSQL2 = "SELECT TOP 0 * FROM " + sTableName;
                 bY = this.SkyDataUpDate(sSQL2, sGet, true);
                 if (bY)
                 {
@@ -73,7 +72,7 @@ namespace School_BLL.clsWebForm
             {
                 // With an iID, the matching row is loaded and overwritten; the log entry records
                 // that iID.
-                sSQL2 = "SELECT TOP 1 * FROM " + sTN + " where iID ='" + SafeSql(sGet.iID) + "'";
+                sSQL2 = "SELECT TOP 1 * FROM " + sTableName + " where iID ='" + SafeSql(sGet.iID) + "'";
                 bY = this.SkyDataUpDate(sSQL2, sGet, false);
                 if (bY)
                 {
