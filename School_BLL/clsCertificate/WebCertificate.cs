@@ -25,7 +25,6 @@ namespace School_BLL.clsCertificate
         {
             string sMessage = string.Empty;
             Boolean bOK = false;
-            string sTableName = this.sTableName;
             string sSQL;
             if (sGet.iID == "" || sGet.iID == null)
             {

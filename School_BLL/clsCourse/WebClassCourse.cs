@@ -138,11 +138,10 @@ namespace School_BLL
             {
                 string sRes = string.Empty;
                 bool bOpr = false;
-                string sTable = this.sTableName;
                 string sSQL;
                 if (sGet.iID == string.Empty || sGet.iID == null)
                 {
-                    sSQL = "insert into " + sTable + " select * from ?";
+                    sSQL = "insert into " + sTableName + " select * from ?";
                     bOpr = this.SkyDataUpDate(sSQL, sGet, true);
                     if (bOpr == true)
                     {
@@ -156,7 +155,7 @@ namespace School_BLL
                 }
                 else
                 {
-                    sSQL = "update " + sTable + " set ? where iID=" + sGet.iID;
+                    sSQL = "update " + sTableName + " set ? where iID=" + sGet.iID;
                     bOpr = this.SkyDataUpDate(sSQL, sGet, false);
                     if (bOpr == true)
                     {

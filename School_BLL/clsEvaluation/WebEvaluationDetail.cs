@@ -69,13 +69,12 @@ namespace School_BLL.clsEvaluation
             string strMsg = string.Empty;//返回的信息
             bool bSucess = false;
 
-            string TableName = this.sTableName;
             string sNewSQL = "";
             // A null or empty iID adds a new row, and any other iID updates the matching row.
             if (sGet.iID == "" || sGet.iID == null)
             {
                 // "2<>2" returns no rows, only the column layout the insert is built on.
-                sNewSQL = "Select * From " + TableName + " Where 2<>2";
+                sNewSQL = "Select * From " + sTableName + " Where 2<>2";
                 bSucess = SkyDataUpDate(sNewSQL, sGet, true);
                 if (bSucess)
                 {
@@ -90,7 +89,7 @@ namespace School_BLL.clsEvaluation
             }
             else
             {
-                sNewSQL = "Select * From " + TableName + " Where iID='" + SqlSafe(sGet.iID) + "' ";
+                sNewSQL = "Select * From " + sTableName + " Where iID='" + SqlSafe(sGet.iID) + "' ";
                 bSucess = SkyDataUpDate(sNewSQL, sGet, false);
                 if (bSucess)
                 {

@@ -69,7 +69,6 @@ namespace School_BLL.clsEvaluation
         {
             string sResult = string.Empty;
             bool bReuslt = false;
-            string sTable = this.sTableName;
             string sSQL = "";
             if (sGet.iID == "" || sGet.iID == null)
             {
@@ -83,7 +82,7 @@ namespace School_BLL.clsEvaluation
                     return "0|关联群组" + sGet.sSkyGID + "已存在";
                 }
                 // iID -99999 gives an empty result set to insert into; true selects insert mode.
-                sSQL = "select * from " + sTable + " where iID=-99999";
+                sSQL = "select * from " + sTableName + " where iID=-99999";
                 bReuslt = base.SkyDataUpDate(sSQL, sGet, true);
                 if (bReuslt)
                 {
@@ -101,7 +100,7 @@ namespace School_BLL.clsEvaluation
             {
                 // Updates skip the duplicate check, so changing sSkyGID here can link a second
                 // group to the same one.
-                sSQL = "select * from " + sTable + " where iID=" + SafeSqlNumber(sGet.iID);
+                sSQL = "select * from " + sTableName + " where iID=" + SafeSqlNumber(sGet.iID);
                 bReuslt = base.SkyDataUpDate(sSQL, sGet, false);
                 if (bReuslt)
                 {

@@ -70,14 +70,13 @@ namespace School_BLL.clsEvaluation
             string strMsg = string.Empty;//返回的信息
             bool bSucess = false;
 
-            string TableName = this.sTableName;
             string sNewSQL = "";
             // A null or empty iID means insert, and any other iID means update of that row.
             if (sGet.iID == "" || sGet.iID == null)
             {
                 // "2<>2" matches no rows. The select yields only the table's columns, and the save
                 // then adds the entity as a new row.
-                sNewSQL = "Select * From " + TableName + " Where 2<>2";
+                sNewSQL = "Select * From " + sTableName + " Where 2<>2";
                 bSucess = SkyDataUpDate(sNewSQL, sGet, true);
                 if (bSucess)
                 {
@@ -92,7 +91,7 @@ namespace School_BLL.clsEvaluation
             }
             else
             {
-                sNewSQL = "Select * From " + TableName + " Where iID='" + SqlSafe(sGet.iID) + "' ";
+                sNewSQL = "Select * From " + sTableName + " Where iID='" + SqlSafe(sGet.iID) + "' ";
                 // The flag is false here, so the save writes to the row this select finds by iID.
                 bSucess = SkyDataUpDate(sNewSQL, sGet, false);
                 if (bSucess)

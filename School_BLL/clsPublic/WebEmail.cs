@@ -65,13 +65,12 @@ namespace School_BLL.clsPublic
         {
             string sStatus = string.Empty;
             bool blIsSaveSql = false;
-            string sTable = this.sTableName;
             string sSql;
             // An empty or null iID means insert. "WHERE 1<>1" returns no rows, which gives an
             // empty table with the right schema for the new record.
             if ((sGet.iID == "") || (sGet.iID == null))
             {
-                sSql = "SELECT * FROM " + sTable + " WHERE 1<>1";
+                sSql = "SELECT * FROM " + sTableName + " WHERE 1<>1";
                 blIsSaveSql = this.SkyDataUpDate(sSql, sGet, true);
                 if (blIsSaveSql)
                 {
@@ -85,7 +84,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSql = "SELECT * FROM " + sTable + " WHERE iID='" + SqlEscape(sGet.iID) + "'";
+                sSql = "SELECT * FROM " + sTableName + " WHERE iID='" + SqlEscape(sGet.iID) + "'";
                 blIsSaveSql = this.SkyDataUpDate (sSql, sGet, false);
                 if (blIsSaveSql)
                 {

@@ -39,13 +39,12 @@ namespace School_BLL.clsPublic
         {
             string sOut = string.Empty;
             bool bY = false;
-            string sTN = this.sTableName;
             string sSQL2;
             // A null or empty iID inserts from a TOP 0 schema query; any other value updates the
             // row with that iID.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQL2 = "SELECT TOP 0 * FROM " + sTN;
+                sSQL2 = "SELECT TOP 0 * FROM " + sTableName;
                 bY = this.SkyDataUpDate(sSQL2, sGet, true);
                 if (bY)
                 {
@@ -59,7 +58,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQL2 = "SELECT TOP 1 * FROM " + sTN + " where iID ='" + SafeSql(sGet.iID) + "'";
+                sSQL2 = "SELECT TOP 1 * FROM " + sTableName + " where iID ='" + SafeSql(sGet.iID) + "'";
                 bY = this.SkyDataUpDate(sSQL2, sGet, false);
                 if (bY)
                 {

@@ -42,7 +42,6 @@ namespace School_BLL.clsPublic
         {
             string sResult = string.Empty;
             bool bReuslt = false;
-            string sTable = this.sTableName;
             string sSQL = "";
             // An empty or null iID means a new log entry; any other value updates the row with
             // that iID.
@@ -50,7 +49,7 @@ namespace School_BLL.clsPublic
             {
                 // No row has iID -99999, so this select yields an empty table shape; passing true
                 // to SkyDataUpDate inserts sGet as a new row.
-                sSQL = "select * from " + sTable + " where iID=-99999";
+                sSQL = "select * from " + sTableName + " where iID=-99999";
                 bReuslt = base.SkyDataUpDate(sSQL, sGet, true);
                 if (bReuslt)
                 {
@@ -63,7 +62,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQL = "select * from " + sTable + " where iID=" + SafeSqlNumber(sGet.iID);
+                sSQL = "select * from " + sTableName + " where iID=" + SafeSqlNumber(sGet.iID);
                 bReuslt = base.SkyDataUpDate(sSQL, sGet, false);
                 if (bReuslt)
                 {

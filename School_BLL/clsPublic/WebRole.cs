@@ -55,13 +55,12 @@ namespace School_BLL.clsPublic
         {
             string result = string.Empty;
             bool flag = false;
-            string sTable = this.sTableName;
             string strDataBase;
             // An empty or null iID means a new record and goes down the insert path. Any other
             // value updates the row with that iID.
             if (sGet.iID == "" || sGet.iID == null)
             {
-                strDataBase = "Insert Into " + sTable + " ";
+                strDataBase = "Insert Into " + sTableName + " ";
                 flag = this.SkyDataUpDate(strDataBase, sGet, true);
                 if (flag)
                 {
@@ -75,7 +74,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                strDataBase = "Update " + sTable + " Set sID = @sID " + " Where iID = " + CheckSqlValue(sGet.iID);
+                strDataBase = "Update " + sTableName + " Set sID = @sID " + " Where iID = " + CheckSqlValue(sGet.iID);
                 flag = this.SkyDataUpDate(strDataBase, sGet, false);
                 if (flag)
                 {

@@ -55,14 +55,13 @@ namespace School_BLL.clsPublic
         {
             string sReturnMes = string.Empty;
             bool bIsSuccess = false;
-            string sTN = this.sTableName;
             string sSQL;
             //当ID为空的时候增加值
             if (sGet.iID == "" || sGet.iID == null)
             {
                 // The condition is never true, so the query returns the table's columns with no
                 // rows, giving a shell into which the new record is inserted.
-                sSQL = @"select * from " + sTN + @" where 1<>1";
+                sSQL = @"select * from " + sTableName + @" where 1<>1";
                 bIsSuccess = SkyDataUpDate(sSQL, sGet, true);
                 if (bIsSuccess)
                 {
@@ -84,7 +83,7 @@ namespace School_BLL.clsPublic
                 {
                     return "修改数据失败!";
                 }
-                sSQL = @"select * from " + sTN + @" where sID=" + lID;
+                sSQL = @"select * from " + sTableName + @" where sID=" + lID;
                 bIsSuccess = SkyDataUpDate(sSQL, sGet, false);
                 if (bIsSuccess)
                 {

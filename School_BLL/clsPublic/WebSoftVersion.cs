@@ -27,11 +27,10 @@ namespace School_BLL.clsPublic
         {
             string sResult = string.Empty;
             Boolean bEO = false;
-            string stableName = this.sTableName;
             string sSQL;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQL = "Insert into " + stableName + " (iMemberArID,sEnglishName,sChineseName,dStartTime,dEndTime,sUrl) values({0},'{1}','{2}','{3}','{4}','{5}')";
+                sSQL = "Insert into " + sTableName + " (iMemberArID,sEnglishName,sChineseName,dStartTime,dEndTime,sUrl) values({0},'{1}','{2}','{3}','{4}','{5}')";
                 bEO = SkyDataUpDate(sSQL,sGet , true);
 
                 if (bEO)
@@ -46,7 +45,7 @@ namespace School_BLL.clsPublic
             }
             else
             {
-                sSQL = "Update " + stableName + " set iMemberArID = {0},sEnglishName = '{1}',sChineseName = '{2}',dStartTime= '{3}',dEndTime= '{4}',sUrl= '{5}' where  iID = '" + EscapeSqlText(sGet.iID) + "'";
+                sSQL = "Update " + sTableName + " set iMemberArID = {0},sEnglishName = '{1}',sChineseName = '{2}',dStartTime= '{3}',dEndTime= '{4}',sUrl= '{5}' where  iID = '" + EscapeSqlText(sGet.iID) + "'";
                 bEO = SkyDataUpDate(sSQL, sGet, false);
 
                 if (bEO)

@@ -53,12 +53,11 @@ namespace School_BLL.clsStudent
         {
             string sMessage = string.Empty;
             bool bReturn = false;
-            string sTable = this.sTableName;
             string sWhere;
             // Both a null and an empty ID take the insert path.
             if (sGet.iID == "" || sGet.iID == null) // 若沒有ID表示要做"自動產生"的新增動作
             {
-                sWhere = "insert into " + sTable + " select *";
+                sWhere = "insert into " + sTableName + " select *";
                 bReturn = base.SkyDataUpDate(sWhere, sGet, true);
                 if (bReturn)
                 {
@@ -78,7 +77,7 @@ namespace School_BLL.clsStudent
                 // message is returned.
                 if (TryFormatID(sGet.iID, out sIDValue))
                 {
-                    sWhere = "update " + sTable + " set * where iID = " + sIDValue;
+                    sWhere = "update " + sTableName + " set * where iID = " + sIDValue;
                     bReturn = base.SkyDataUpDate(sWhere, sGet, false);
                 }
                 if (bReturn)

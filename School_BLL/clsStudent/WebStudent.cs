@@ -92,7 +92,7 @@ namespace School_BLL.clsStudent
         {
             // Maps the class id to its teach-class ids through the index table. Index rows whose
             // iProState is '3' are left out.
-            sSQL = "Select * From " + sTableName + "  WHERE iClassID IN (select iTeachClassID from " + pub.Tables.SProIndexTable + "  WHERE iClassID=" + SqlInt(sID) + " and iProState<>'" + 3 + "')";
+            sSQL = "Select * From " + sTableName + "  WHERE iClassID IN (select iTeachClassID from " + pub.Tables.SProIndexTable + "  WHERE iClassID=" + SqlInt(sID) + " and iProState<>'3')";
             DataTable dt = this.SkyDataCreateDT(sSQL);
             return dt;
         }
@@ -142,11 +142,10 @@ namespace School_BLL.clsStudent
         {
             string sret = string.Empty;
             bool bret = false;
-            string sTableName1 = this.sTableName;
             string sexistsql;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sexistsql = "select count(*) from " + sTableName1 + "  where sUserID ='" + SqlText(sGet.sUserID) + "'";
+                sexistsql = "select count(*) from " + sTableName + "  where sUserID ='" + SqlText(sGet.sUserID) + "'";
                 //判断是否存在该用户，sexist=="0"  不存在
                 if (SkyDataSQLExecuteScalar(sexistsql) == "0")
                 {
@@ -155,13 +154,13 @@ namespace School_BLL.clsStudent
                     // not checked.
                     if (sConfig.iIsMustInd == ((int)SkyDataSConfig.True).ToString())
                     {
-                        sexistsql = "select count(*) from " + sTableName1 + "  where sSInd ='" + SqlText(sGet.sSInd) + "'";
+                        sexistsql = "select count(*) from " + sTableName + "  where sSInd ='" + SqlText(sGet.sSInd) + "'";
                         //判断是否存在该身份证，sexist=="0"  不存在
 
                         if (sGet.sSInd == "")
                         {
                             sret = "学生：" + sGet.sUserName + " 身份证号为空，注册失败！";
-                            this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "文本信息注册失败原因:身份证号为空！", "", sUserID); ;
+                            this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "文本信息注册失败原因:身份证号为空！", "", sUserID);
                             return sret;
                         }
                         else
@@ -169,12 +168,12 @@ namespace School_BLL.clsStudent
                             if (SkyDataSQLExecuteScalar(sexistsql) != "0")
                             {
                                 sret = "学生：" + sGet.sUserName + " 身份证号 " + sGet.sSInd + "，已存在！";
-                                this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "文本信息注册失败原因:身份证号已存在！", "", sUserID); ;
+                                this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "文本信息注册失败原因:身份证号已存在！", "", sUserID);
                                 return sret;
                             }
                         }
                     }
-                    sexistsql = "insert into " + sTableName1 + "  (sUserName,sSPwd,sSState,iClassID,sUserID,sSIp,sSReg,sSSex,sNationality,sSInd,sNative,sPeople,sSTel,sSToCollege,dDate,sCadres,sPetition,sJoinin,sStaff,iInterceptID) values (@sUserName,@sSPwd,@sSState,@iClassID,@sUserID,@sSIp,@sSReg,@sSSex,@sNationality,@sSInd,@sNative,@sPeople,@sSTel,@sSToCollege,@dDate,@sCadres,@sPetition,@sJoinin,@sStaff,@iInterceptID)";
+                    sexistsql = "insert into " + sTableName + "  (sUserName,sSPwd,sSState,iClassID,sUserID,sSIp,sSReg,sSSex,sNationality,sSInd,sNative,sPeople,sSTel,sSToCollege,dDate,sCadres,sPetition,sJoinin,sStaff,iInterceptID) values (@sUserName,@sSPwd,@sSState,@iClassID,@sUserID,@sSIp,@sSReg,@sSSex,@sNationality,@sSInd,@sNative,@sPeople,@sSTel,@sSToCollege,@dDate,@sCadres,@sPetition,@sJoinin,@sStaff,@iInterceptID)";
                     bret = this.SkyDataUpDate(sexistsql, sGet, true);
                     if (bret)
                     {
@@ -188,7 +187,7 @@ namespace School_BLL.clsStudent
                 }
                 else
                 {
-                    sexistsql = "update " + sTableName1 + "  set iClassID=@iClassID,sSPwd=@sSPwd,sUserName=@sUserName,sSState=@sSState,sSIp=@sSIp,sSReg=@sSReg,sSSex=@sSSex,sNationality=@sNationality,sSInd=@sSInd,sNative=@sNative,sPeople=@sPeople,sSTel=@sSTel,sSToCollege=@sSToCollege,dDate=@dDate,sCadres=@sCadres,sPetition=@sPetition,sJoinin=@sJoinin,sStaff=@sStaff,iInterceptID=@iInterceptID where sUserID='" + SqlText(sGet.sUserID) + "'";
+                    sexistsql = "update " + sTableName + "  set iClassID=@iClassID,sSPwd=@sSPwd,sUserName=@sUserName,sSState=@sSState,sSIp=@sSIp,sSReg=@sSReg,sSSex=@sSSex,sNationality=@sNationality,sSInd=@sSInd,sNative=@sNative,sPeople=@sPeople,sSTel=@sSTel,sSToCollege=@sSToCollege,dDate=@dDate,sCadres=@sCadres,sPetition=@sPetition,sJoinin=@sJoinin,sStaff=@sStaff,iInterceptID=@iInterceptID where sUserID='" + SqlText(sGet.sUserID) + "'";
                     bret = this.SkyDataUpDate(sexistsql, sGet, false);
                     if (bret)
                     {
@@ -207,12 +206,12 @@ namespace School_BLL.clsStudent
                 {
                     // Excludes the student's own sUserID, so keeping an unchanged identity number
                     // does not count as a duplicate.
-                    sexistsql = "select count(*) from " + sTableName1 + "  where sSInd ='" + SqlText(sGet.sSInd) + "' and sUserID!='" + SqlText(sGet.sUserID) + "'";
+                    sexistsql = "select count(*) from " + sTableName + "  where sSInd ='" + SqlText(sGet.sSInd) + "' and sUserID!='" + SqlText(sGet.sUserID) + "'";
                     //判断是否存在该身份证，sexist=="0"  不存在
                     if (sGet.sSInd == "")
                     {
                         sret = "学生：" + sGet.sUserName + " 身份证号为空，新增失败！";
-                        this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "文本信息注册失败原因:身份证号为空！", "", sUserID); ;
+                        this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "文本信息注册失败原因:身份证号为空！", "", sUserID);
                         return sret;
                     }
                     else
@@ -220,13 +219,13 @@ namespace School_BLL.clsStudent
                         if (SkyDataSQLExecuteScalar(sexistsql) != "0")
                         {
                             sret = "学生：" + sGet.sUserName + " 身份证号 " + sGet.sSInd + "，已存在！";
-                            this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "文本信息注册失败原因:身份证号已存在！", "", sUserID); ;
+                            this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "文本信息注册失败原因:身份证号已存在！", "", sUserID);
                             return sret;
                         }
                     }
                 }
 
-                sexistsql = "update " + sTableName1 + "  set iClassID=@iClassID,sSPwd=@sSPwd,sUserName=@sUserName,sSState=@sSState,sSIp=@sSIp,sSReg=@sSReg,sSSex=@sSSex,sNationality=@sNationality,sSInd=@sSInd,sNative=@sNative,sPeople=@sPeople,sSTel=@sSTel,sSToCollege=@sSToCollege,dDate=@dDate,sCadres=@sCadres,sPetition=@sPetition,sJoinin=@sJoinin,sStaff=@sStaff,iInterceptID=@iInterceptID where iID=" + SqlInt(sGet.iID);
+                sexistsql = "update " + sTableName + "  set iClassID=@iClassID,sSPwd=@sSPwd,sUserName=@sUserName,sSState=@sSState,sSIp=@sSIp,sSReg=@sSReg,sSSex=@sSSex,sNationality=@sNationality,sSInd=@sSInd,sNative=@sNative,sPeople=@sPeople,sSTel=@sSTel,sSToCollege=@sSToCollege,dDate=@dDate,sCadres=@sCadres,sPetition=@sPetition,sJoinin=@sJoinin,sStaff=@sStaff,iInterceptID=@iInterceptID where iID=" + SqlInt(sGet.iID);
                 bret = this.SkyDataUpDate(sexistsql, sGet, false);
                 if (bret)
                 {
@@ -252,15 +251,15 @@ namespace School_BLL.clsStudent
         public string BasicUpdateStudentAutoAdd(S_SkyStudent sGet, string sUserID,string sUserIDAdd,string sStart,string sEnd)
         {
             string sRet = "";
-            bool iRet = false;
+            bool bRet = false;
             int SuccessCount = 0;
             int Failed = 0;
             //自动产生数字之间的Start,End列表
 
-            int sCount = Convert.ToInt32(sStart);
+            int iCount = Convert.ToInt32(sStart);
             // Convert.ToInt32 throws on non-numeric text and turns null into 0.
             int iMax = Convert.ToInt32(sEnd);
-            if (sCount > iMax)
+            if (iCount > iMax)
             {
                 sRet = "开始数值大于结束数值，请返回确认！";
                 return sRet;
@@ -271,16 +270,16 @@ namespace School_BLL.clsStudent
             // the caller set.
             sGet.sSState = "" + (int)SkyStudentSState.inSchool + "";
             sGet.sSSex = "" +(int)SkyDataSex.BoyGril+ "";
-            for (;  sCount<= iMax; sCount++)
+            for (;  iCount<= iMax; iCount++)
             {
                 // The same sGet object is changed and reused on every pass. Its iID must be empty,
                 // or every pass returns false.
-                sGet.sUserID = sUserIDAdd + this.BasicUpdateUserIDCheck(sCount.ToString());
+                sGet.sUserID = sUserIDAdd + this.BasicUpdateUserIDCheck(iCount.ToString());
                 sGet.sUserName = sGet.sUserID;
                 sGet.sSPwd = sGet.sUserPwd = sGet.sUserID;
 
-                iRet = this.BasicUpdateStudentAutoAddOne(sGet, sUserID);
-                if (iRet)
+                bRet = this.BasicUpdateStudentAutoAddOne(sGet, sUserID);
+                if (bRet)
                 {
                     SuccessCount = SuccessCount + 1;
                     sSuccess = sSuccess + " " + sGet.sUserID + " 添加成功";
@@ -318,16 +317,15 @@ namespace School_BLL.clsStudent
         public bool BasicUpdateStudentAutoAddOne(S_SkyStudent sGet, string sUserID)
         {
             bool bret = false;
-            string sTableName1 = this.sTableName;
             string sexistsql;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sexistsql = "select count(*) from " + sTableName1 + "  where sUserID ='" + SqlText(sGet.sUserID) + "'";
+                sexistsql = "select count(*) from " + sTableName + "  where sUserID ='" + SqlText(sGet.sUserID) + "'";
                 //判断是否存在该用户，sexist=="0"  不存在
                 if (SkyDataSQLExecuteScalar(sexistsql) == "0")
                 {
                     //ID=0 新增
-                    sexistsql = "insert into " + sTableName1 + "  (sUserName,sSPwd,sSState,iClassID,sUserID,sSIp,sSReg,sSSex,sNationality,sSInd,sNative,sPeople,sSTel,sSToCollege,dDate,sCadres,sPetition,sJoinin,sStaff,iInterceptID) values (@sUserName,@sSPwd,@sSState,@iClassID,@sUserID,@sSIp,@sSReg,@sSSex,@sNationality,@sSInd,@sNative,@sPeople,@sSTel,@sSToCollege,@dDate,@sCadres,@sPetition,@sJoinin,@sStaff,@iInterceptID)";
+                    sexistsql = "insert into " + sTableName + "  (sUserName,sSPwd,sSState,iClassID,sUserID,sSIp,sSReg,sSSex,sNationality,sSInd,sNative,sPeople,sSTel,sSToCollege,dDate,sCadres,sPetition,sJoinin,sStaff,iInterceptID) values (@sUserName,@sSPwd,@sSState,@iClassID,@sUserID,@sSIp,@sSReg,@sSSex,@sNationality,@sSInd,@sNative,@sPeople,@sSTel,@sSToCollege,@dDate,@sCadres,@sPetition,@sJoinin,@sStaff,@iInterceptID)";
                     bret = this.SkyDataUpDate(sexistsql, sGet, true);
                     if (bret)
                     {
@@ -585,23 +583,22 @@ namespace School_BLL.clsStudent
         {
             string sret = string.Empty;
             bool bret = false;
-            string sTableName1 = this.sTableName;
             string sexistsql;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sexistsql = "select count(*) from " + sTableName1 + "  where sUserID ='" + SqlText(sGet.sUserID) + "'";
+                sexistsql = "select count(*) from " + sTableName + "  where sUserID ='" + SqlText(sGet.sUserID) + "'";
                 //判断是否存在该用户，sexist=="0"  不存在
                 if (SkyDataSQLExecuteScalar(sexistsql) == "0")
                 {
                     if (sConfig.iIsMustInd == ((int)SkyDataSConfig.True).ToString())
                     {
-                        sexistsql = "select count(*) from " + sTableName1 + "  where sSInd ='" + SqlText(sGet.sSInd) + "'";
+                        sexistsql = "select count(*) from " + sTableName + "  where sSInd ='" + SqlText(sGet.sSInd) + "'";
                         //判断是否存在该身份证，sexist=="0"  不存在
 
                         if (sGet.sSInd == "")
                         {
                             sret = "学生：" + sGet.sUserName + " 身份证号为空，注册失败！";
-                            this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "Excel信息注册失败原因:身份证号为空！", "", sUserID); ;
+                            this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "Excel信息注册失败原因:身份证号为空！", "", sUserID);
                             return sret;
                         }
                         else
@@ -609,12 +606,12 @@ namespace School_BLL.clsStudent
                             if (SkyDataSQLExecuteScalar(sexistsql) != "0")
                             {
                                 sret = "学生：" + sGet.sUserName + " 身份证号 " + sGet.sSInd + "，已存在！";
-                                this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "Excel信息注册失败原因:身份证号已存在！", "", sUserID); ;
+                                this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "Excel信息注册失败原因:身份证号已存在！", "", sUserID);
                                 return sret;
                             }
                         }
                     }
-                    sexistsql = "insert into " + sTableName1 + "  (sUserName,sSPwd,sSState,iClassID,sUserID,sSIp,sSReg,sSSex,sNationality,sSInd,sNative,sPeople,sSTel,sSToCollege,dDate,sCadres,sPetition,sJoinin,sStaff,iInterceptID) values (@sUserName,@sSPwd,@sSState,@iClassID,@sUserID,@sSIp,@sSReg,@sSSex,@sNationality,@sSInd,@sNative,@sPeople,@sSTel,@sSToCollege,@dDate,@sCadres,@sPetition,@sJoinin,@sStaff,@iInterceptID)";
+                    sexistsql = "insert into " + sTableName + "  (sUserName,sSPwd,sSState,iClassID,sUserID,sSIp,sSReg,sSSex,sNationality,sSInd,sNative,sPeople,sSTel,sSToCollege,dDate,sCadres,sPetition,sJoinin,sStaff,iInterceptID) values (@sUserName,@sSPwd,@sSState,@iClassID,@sUserID,@sSIp,@sSReg,@sSSex,@sNationality,@sSInd,@sNative,@sPeople,@sSTel,@sSToCollege,@dDate,@sCadres,@sPetition,@sJoinin,@sStaff,@iInterceptID)";
                     bret = this.SkyDataUpDate(sexistsql, sGet, true);
                     if (bret)
                     {
@@ -628,7 +625,7 @@ namespace School_BLL.clsStudent
                 }
                 else
                 {
-                    sexistsql = "update " + sTableName1 + "  set iClassID=@iClassID,sSPwd=@sSPwd,sUserName=@sUserName,sSState=@sSState,sSIp=@sSIp,sSReg=@sSReg,sSSex=@sSSex,sNationality=@sNationality,sSInd=@sSInd,sNative=@sNative,sPeople=@sPeople,sSTel=@sSTel,sSToCollege=@sSToCollege,dDate=@dDate,sCadres=@sCadres,sPetition=@sPetition,sJoinin=@sJoinin,sStaff=@sStaff,iInterceptID=@iInterceptID where sUserID='" + SqlText(sGet.sUserID) + "'";
+                    sexistsql = "update " + sTableName + "  set iClassID=@iClassID,sSPwd=@sSPwd,sUserName=@sUserName,sSState=@sSState,sSIp=@sSIp,sSReg=@sSReg,sSSex=@sSSex,sNationality=@sNationality,sSInd=@sSInd,sNative=@sNative,sPeople=@sPeople,sSTel=@sSTel,sSToCollege=@sSToCollege,dDate=@dDate,sCadres=@sCadres,sPetition=@sPetition,sJoinin=@sJoinin,sStaff=@sStaff,iInterceptID=@iInterceptID where sUserID='" + SqlText(sGet.sUserID) + "'";
                     bret = this.SkyDataUpDate(sexistsql, sGet, false);
                     if (bret)
                     {
@@ -645,12 +642,12 @@ namespace School_BLL.clsStudent
             {
                 if (sConfig.iIsMustInd == ((int)SkyDataSConfig.True).ToString())
                 {
-                    sexistsql = "select count(*) from " + sTableName1 + "  where sSInd ='" + SqlText(sGet.sSInd) + "' and sUserID!='" + SqlText(sGet.sUserID) + "'";
+                    sexistsql = "select count(*) from " + sTableName + "  where sSInd ='" + SqlText(sGet.sSInd) + "' and sUserID!='" + SqlText(sGet.sUserID) + "'";
                     //判断是否存在该身份证，sexist=="0"  不存在
                     if (sGet.sSInd == "")
                     {
                         sret = "学生：" + sGet.sUserName + " 身份证号为空，新增失败！";
-                        this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "Excel信息注册失败原因:身份证号为空！", "", sUserID); ;
+                        this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "Excel信息注册失败原因:身份证号为空！", "", sUserID);
                         return sret;
                     }
                     else
@@ -658,13 +655,13 @@ namespace School_BLL.clsStudent
                         if (SkyDataSQLExecuteScalar(sexistsql) != "0")
                         {
                             sret = "学生：" + sGet.sUserName + " 身份证号 " + sGet.sSInd + "，已存在！";
-                            this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "Excel信息注册失败原因:身份证号已存在！", "", sUserID); ;
+                            this.SkyWriteLog(SkyWriteLog_FuncID.学生管理, SkyWriteLog_OprType.新增, "Excel信息注册失败原因:身份证号已存在！", "", sUserID);
                             return sret;
                         }
                     }
                 }
 
-                sexistsql = "update " + sTableName1 + "  set iClassID=@iClassID,sSPwd=@sSPwd,sUserName=@sUserName,sSState=@sSState,sSIp=@sSIp,sSReg=@sSReg,sSSex=@sSSex,sNationality=@sNationality,sSInd=@sSInd,sNative=@sNative,sPeople=@sPeople,sSTel=@sSTel,sSToCollege=@sSToCollege,dDate=@dDate,sCadres=@sCadres,sPetition=@sPetition,sJoinin=@sJoinin,sStaff=@sStaff,iInterceptID=@iInterceptID where iID=" + SqlInt(sGet.iID);
+                sexistsql = "update " + sTableName + "  set iClassID=@iClassID,sSPwd=@sSPwd,sUserName=@sUserName,sSState=@sSState,sSIp=@sSIp,sSReg=@sSReg,sSSex=@sSSex,sNationality=@sNationality,sSInd=@sSInd,sNative=@sNative,sPeople=@sPeople,sSTel=@sSTel,sSToCollege=@sSToCollege,dDate=@dDate,sCadres=@sCadres,sPetition=@sPetition,sJoinin=@sJoinin,sStaff=@sStaff,iInterceptID=@iInterceptID where iID=" + SqlInt(sGet.iID);
                 bret = this.SkyDataUpDate(sexistsql, sGet, false);
                 if (bret)
                 {

@@ -168,7 +168,7 @@ namespace School_BLL.clsStudent
             }
             else
             {
-                string str1 = "", str2 = "";
+                string sOkIDs = "", sNoIDs = "";
 
                 sGet.sSSex = "男";
                 sGet.sSState = "监考员";
@@ -193,19 +193,19 @@ namespace School_BLL.clsStudent
                     if (bOk == true)
                     {
                         iOk++;
-                        str1 = str1 + "<br>&nbsp;&nbsp;&nbsp;" + sGet.sUserID + "&nbsp;;&nbsp;";
+                        sOkIDs = sOkIDs + "<br>&nbsp;&nbsp;&nbsp;" + sGet.sUserID + "&nbsp;;&nbsp;";
                     }
                     else
                     {
                         iNo++;
-                        str2 = str2 + "<br>&nbsp;&nbsp;&nbsp;" + sGet.sUserID + "&nbsp;;&nbsp;";
+                        sNoIDs = sNoIDs + "<br>&nbsp;&nbsp;&nbsp;" + sGet.sUserID + "&nbsp;;&nbsp;";
                     }
                 }
                 sReturn = "处理完成。<br>";
                 sReturn = sReturn + "成功新增：" + iOk.ToString() + " 个，分别为：<br>";
-                sReturn = sReturn + str1 + "<br>";
+                sReturn = sReturn + sOkIDs + "<br>";
                 sReturn = sReturn + "失败新增：" + iNo.ToString() + " 个，分别为：<br>";
-                sReturn = sReturn + str2 + "<br>";
+                sReturn = sReturn + sNoIDs + "<br>";
             }
             return sReturn;
         }

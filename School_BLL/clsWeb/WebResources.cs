@@ -34,13 +34,12 @@ namespace School_BLL.clsWeb
         {
             string sRet = string.Empty;
             bool iRet = false;
-            string sUpDateT = this.sTableName;
             string sDataUpDate = "";
             if (sGet.iID == "" || sGet.iID == null)
             {
                 //添加
 
-                sDataUpDate = @" insert into " + sUpDateT + @" select top 1 '' iID,0 bstate, * from " + sUpDateT + @" order by iid desc ";
+                sDataUpDate = @" insert into " + sTableName + @" select top 1 '' iID,0 bstate, * from " + sTableName + @" order by iid desc ";
                 iRet = SkyDataUpDate(sDataUpDate, sGet, true);
                 if (iRet)
                 {
@@ -55,7 +54,7 @@ namespace School_BLL.clsWeb
             else
             {
                 //修改物品
-                sDataUpDate = @" update " + sUpDateT + @" set * from " + sUpDateT + @" where iID = '" + SqlText(sGet.iID) + "'";
+                sDataUpDate = @" update " + sTableName + @" set * from " + sTableName + @" where iID = '" + SqlText(sGet.iID) + "'";
                 iRet = SkyDataUpDate(sDataUpDate, sGet, false);
                 if (iRet)
                 {

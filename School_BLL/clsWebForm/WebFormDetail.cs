@@ -37,11 +37,10 @@ namespace School_BLL.clsWebForm
         {
             string sResult = string.Empty;
             Boolean bEO = false;
-            string stableName = this.sTableName;
             string sSQL;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                sSQL = "Insert into " + stableName + " (iWorkID,sKpiName,iKpiType,sInputExample,sDefaultValue) values({0},'{1}',{2},'{3}','{4}')";
+                sSQL = "Insert into " + sTableName + " (iWorkID,sKpiName,iKpiType,sInputExample,sDefaultValue) values({0},'{1}',{2},'{3}','{4}')";
                 bEO = SkyDataUpDate(sSQL,sGet , true);
 
                 if (bEO)
@@ -56,7 +55,7 @@ namespace School_BLL.clsWebForm
             }
             else
             {
-                sSQL = "Update " + stableName + " set iWorkID = {0},sKpiName = '{1}',iKpiType = {2},sInputExample= '{3}',sDefaultValue= '{4}' where iID = '" + EscapeSqlText(sGet.iID) + "'";
+                sSQL = "Update " + sTableName + " set iWorkID = {0},sKpiName = '{1}',iKpiType = {2},sInputExample= '{3}',sDefaultValue= '{4}' where iID = '" + EscapeSqlText(sGet.iID) + "'";
                 bEO = SkyDataUpDate(sSQL, sGet, false);
 
                 if (bEO)

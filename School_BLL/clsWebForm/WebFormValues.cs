@@ -40,12 +40,11 @@ namespace School_BLL.clsWebForm
         {
             string sRet = string.Empty;
             bool iRet = false;
-            string sUpDateT = this.sTableName;
             string sDataUpDate = "";
             if (sGet.iID == "" || sGet.iID == null)
             {
                 //添加
-                sDataUpDate = @" insert into " + sUpDateT + @" select top 1 '' iID,0 bstate, * from " + sUpDateT + @" order by iid desc ";
+                sDataUpDate = @" insert into " + sTableName + @" select top 1 '' iID,0 bstate, * from " + sTableName + @" order by iid desc ";
                 iRet = SkyDataUpDate(sDataUpDate, sGet, true);
                 if (iRet)
                 {
@@ -60,7 +59,7 @@ namespace School_BLL.clsWebForm
             else
             {
                 //修改物品
-                sDataUpDate = @" update " + sUpDateT + @" set * from " + sUpDateT + @" where iID = '" + SqlText(sGet.iID) + "'";
+                sDataUpDate = @" update " + sTableName + @" set * from " + sTableName + @" where iID = '" + SqlText(sGet.iID) + "'";
                 iRet = SkyDataUpDate(sDataUpDate, sGet, false);
                 if (iRet)
                 {
