@@ -157,7 +157,7 @@ namespace School_BLL.clsCourse
                 if (bSel == true && bIDRe == false)
                 {
                     sOprSQL = " INSERT INTO [S_SkyDepartmentCourse] (sType, sDepartment, sSubjectCode, iOrder, sIP) VALUES ( ";
-                    sOprSQL += "N'" + SqlText(sType) + "', N'" + SqlText(sDepartment) + "', N'" + SqlText(sIDRe) + "', '" + SqlText(sOrderRe) + "', '" + SqlText(System.Web.HttpContext.Current.Request.UserHostAddress.ToString()) + "') ";
+                    sOprSQL += "N'" + SqlText(sType) + "', N'" + SqlText(sDepartment) + "', N'" + SqlText(sIDRe) + "', '" + SqlText(sOrderRe) + "', '" + SqlText(System.Web.HttpContext.Current.Request.UserHostAddress) + "') ";
                     sInsertSql += "新增排序:" + sOrderRe + " 课程代码:" + sIDRe + "\r\n";
                     SkyDataSQLOpr(sOprSQL);
                 }

@@ -68,7 +68,7 @@ namespace School_BLL.clsEvaluation
         public string BasicUpdateEvaluationGroupByID(S_SkyEvaluationGroup sGet, string sUserID)
         {
             string sResult = string.Empty;
-            bool bReuslt = false;
+            bool bResult = false;
             string sSQL = "";
             if (sGet.iID == "" || sGet.iID == null)
             {
@@ -83,8 +83,8 @@ namespace School_BLL.clsEvaluation
                 }
                 // iID -99999 gives an empty result set to insert into; true selects insert mode.
                 sSQL = "select * from " + sTableName + " where iID=-99999";
-                bReuslt = base.SkyDataUpDate(sSQL, sGet, true);
-                if (bReuslt)
+                bResult = base.SkyDataUpDate(sSQL, sGet, true);
+                if (bResult)
                 {
                     sResult = "1|OK";
                     // A log entry is written only after a successful save; the return string
@@ -101,8 +101,8 @@ namespace School_BLL.clsEvaluation
                 // Updates skip the duplicate check, so changing sSkyGID here can link a second
                 // group to the same one.
                 sSQL = "select * from " + sTableName + " where iID=" + SafeSqlNumber(sGet.iID);
-                bReuslt = base.SkyDataUpDate(sSQL, sGet, false);
-                if (bReuslt)
+                bResult = base.SkyDataUpDate(sSQL, sGet, false);
+                if (bResult)
                 {
                     sResult = "1|OK";
                     base.SkyWriteLog(SkyWriteLog_FuncID.教研组内部权限组, SkyWriteLog_OprType.修改, "修改权限组信息", "", sGet.iID, "", sUserID);

@@ -41,7 +41,7 @@ namespace School_BLL.clsPublic
         public string BasicUpdateOprLogByID(SkyOprLog sGet)
         {
             string sResult = string.Empty;
-            bool bReuslt = false;
+            bool bResult = false;
             string sSQL = "";
             // An empty or null iID means a new log entry; any other value updates the row with
             // that iID.
@@ -50,8 +50,8 @@ namespace School_BLL.clsPublic
                 // No row has iID -99999, so this select yields an empty table shape; passing true
                 // to SkyDataUpDate inserts sGet as a new row.
                 sSQL = "select * from " + sTableName + " where iID=-99999";
-                bReuslt = base.SkyDataUpDate(sSQL, sGet, true);
-                if (bReuslt)
+                bResult = base.SkyDataUpDate(sSQL, sGet, true);
+                if (bResult)
                 {
                     sResult = "1|SUCCESS";
                 }
@@ -63,8 +63,8 @@ namespace School_BLL.clsPublic
             else
             {
                 sSQL = "select * from " + sTableName + " where iID=" + SafeSqlNumber(sGet.iID);
-                bReuslt = base.SkyDataUpDate(sSQL, sGet, false);
-                if (bReuslt)
+                bResult = base.SkyDataUpDate(sSQL, sGet, false);
+                if (bResult)
                 {
                     sResult = "1|SUCCESS";
                 }
@@ -91,7 +91,7 @@ namespace School_BLL.clsPublic
             objLog.dCreateDate = DateTime.Now.ToString();
             // This needs a live HTTP request; called outside one, HttpContext.Current is null and
             // this line throws.
-            objLog.sIP = HttpContext.Current.Request.UserHostAddress.ToString();
+            objLog.sIP = HttpContext.Current.Request.UserHostAddress;
             objLog.sUserID = sUserID;
             this.BasicUpdateOprLogByID(objLog);
         }

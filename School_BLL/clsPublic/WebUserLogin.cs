@@ -157,7 +157,7 @@ namespace School_BLL.clsPublic
                 ItemLoginLog.sUserID = ItemLogin.sUserID;
                 ItemLoginLog.sUserName = ItemLogin.sUserName;
                 ItemLoginLog.sUserIE = getUserIE();
-                ItemLoginLog.sIP = System.Web.HttpContext.Current.Request.UserHostAddress.ToString();
+                ItemLoginLog.sIP = System.Web.HttpContext.Current.Request.UserHostAddress;
                 ItemLoginLog.sUserSys = UserSysType(sUserAgent);
                 ItemLoginLog.dCreateDate = DateTime.Now.ToString();
                 WebLoginLog LoginLog = new WebLoginLog();

@@ -416,7 +416,7 @@ namespace School_BLL.clsStudent
                 }
                 sE.dCreateDate = System.DateTime.Now.ToString();
                 // Needs a live HttpContext, so this method only works inside a web request.
-                sE.sIP = HttpContext.Current.Request.UserHostAddress.ToString();
+                sE.sIP = HttpContext.Current.Request.UserHostAddress;
                 // sE is one object reused for every row. Each record sets all of these fields
                 // again before saving.
                 sE.sExInfo = sCTInfo;

@@ -447,7 +447,7 @@ namespace School_BLL.clsStudent
                 //储存时间
                 sSGet.dCreateDate = DateTime.Now.ToString();
                 //IP
-                sSGet.sIP = HttpContext.Current.Request.UserHostAddress.ToString();
+                sSGet.sIP = HttpContext.Current.Request.UserHostAddress;
                 //信息
                 sSGet.sExInfo = sInfo;
                 //名字
