@@ -100,8 +100,7 @@ namespace School_BLL
 
             public School_Entity.S_SkyClassCourse BasicGetClassCourseChinaByID(string sID)
             {
-                School_Entity.S_SkyClassCourse mInfo = new School_Entity.S_SkyClassCourse();
-                mInfo = BasicGetClassCourseByID(sID);
+                School_Entity.S_SkyClassCourse mInfo = BasicGetClassCourseByID(sID);
                 sSQL = "select * from S_SkyClassCourse where iid=@p0";
                 DataTable dt = this.SkyDataCreateDT(this.sSQL, sID);
                 if (dt.Rows.Count > 0)
@@ -118,8 +117,7 @@ namespace School_BLL
 
             public School_Entity.S_SkyClassCourse BasicGetClassCourseChinaByCourseID(string sID)
             {
-                School_Entity.S_SkyClassCourse mInfo = new School_Entity.S_SkyClassCourse();
-                mInfo = BasicGetClassCourseByCourseID(sID);
+                School_Entity.S_SkyClassCourse mInfo = BasicGetClassCourseByCourseID(sID);
                 sSQL = "select * from S_SkyClassCourse where sSkyDepartCourseID=@p0";
                 DataTable dt = this.SkyDataCreateDT(this.sSQL, sID);
                 if (dt.Rows.Count > 0)

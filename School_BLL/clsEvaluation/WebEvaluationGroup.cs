@@ -72,8 +72,7 @@ namespace School_BLL.clsEvaluation
             string sSQL = "";
             if (sGet.iID == "" || sGet.iID == null)
             {
-                S_SkyEvaluationGroup objGet = new S_SkyEvaluationGroup();
-                objGet = BasicGetEvaluationGroupBySkyGID(sGet.sSkyGID);
+                S_SkyEvaluationGroup objGet = BasicGetEvaluationGroupBySkyGID(sGet.sSkyGID);
                 // A non-null iID means some group is already linked to this sSkyGID, so the insert
                 // is refused to keep one group per linked group. With a null sSkyGID the lookup
                 // finds no row.

@@ -64,8 +64,7 @@ namespace School_BLL.clsEvaluation
             string strSql;
             if (sGet.iID == "" || sGet.iID == null)
             {
-                S_SkyEvaluationSmallGroup o = new S_SkyEvaluationSmallGroup();
-                o = this.BasicGetEvaluationSmallGroupBySkySID(sGet.sSkySID);
+                S_SkyEvaluationSmallGroup o = this.BasicGetEvaluationSmallGroupBySkySID(sGet.sSkySID);
                 if (o.iID != null)
                 {
                     return "该学号课程已经存在，请修改对应课程！学号：" + sGet.sSkySID + "不能重复";

@@ -84,8 +84,7 @@ namespace School_BLL.clsPublic
                     break;
             }
 
-            DataTable dtTemp = new DataTable();
-            dtTemp = SkyDataCreateDT(sWhere);
+            DataTable dtTemp = SkyDataCreateDT(sWhere);
 
             if (dtTemp.Rows.Count > 0)
             {
